@@ -1,0 +1,56 @@
+using System;
+using System.Collections.Generic;
+using SmsP_Processor;
+
+namespace SmsP_Engine
+{
+    public class PluginManager
+    {
+        /// <summary>
+        /// A type that fails to construct, cast or initialize is skipped silently, so the remaining
+        /// plugins still load.
+        /// </summary>
+        public static List<IMessageProcessor> LoadPlugins(string path)
+        {
+            var result = new List<IMessageProcessor>();
+            var pluginSearcher3 = new PluginSearcher();
+            List<Type> list = pluginSearcher3.GetTypes(path);
+            foreach (Type type in list)
+            {
+                try
+                {
+                    object instance = Activator.CreateInstance(type);
+                    var processor = (IMessageProcessor)instance;
+                    // Added before Initialize, so an instance whose Initialize throws stays in the
+                    // returned list.
+                    result.Add(processor);
+                    processor.Initialize(SmsPCoreConst.ExctractPath(path)); // инициализация параметров плагина
+                }
+                catch (Exception ex)
+                {
+                    var message = ex.Message;
+                }
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// Unlike LoadPlugins, any failure propagates and stops loading of the remaining types.
+        /// </summary>
+        public static List<IMessageProcessor> LoadPlugin(string pluginWay, bool isDefault)
+        {
+            var result = new List<IMessageProcessor>();
+            var pluginSearcher3 = new PluginSearcher();
+            List<Type> list = pluginSearcher3.LoadType(pluginWay);
+            
+            foreach (Type type in list)
+            {
+                object instance = Activator.CreateInstance(type);
+                var processor = (IMessageProcessor)instance;
+                result.Add(processor);
+                processor.Initialize(SmsPCoreConst.ExctractPath(pluginWay)); // инициализация параметров плагина
+            }
+            return result;
+        }
+    }
+}
