@@ -3,6 +3,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Collections;
 using System.Data.OleDb;
+using DatabasePlugin;
 
 /// <summary>
 /// Wraps a SqlCommand for a stored procedure. Every Execute method first reads the parameter

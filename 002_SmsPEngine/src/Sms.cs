@@ -365,7 +365,7 @@ namespace SmsP_Engine
 
 			if (!string.IsNullOrEmpty(ErrorMessage))
 			{
-				ProcessStatus = SmsStatus.Failed;
+				ProcessStatus = SmsStatus.DeliveryError;
 			}
 
 			// Only the first result counts. A response with no id attribute leaves the array
@@ -512,18 +512,18 @@ namespace SmsP_Engine
 			string smsStatusString = mcStatus[0].Groups["status"].Value.ToUpper();
 
 			// The same applies to status: if the attribute is missing, mcStatus[0] throws. An
-			// attribute that is present but empty marks the message Failed.
+			// attribute that is present but empty marks the message DeliveryError.
 			if (string.IsNullOrEmpty(smsStatusString))
 			{
-				ProcessStatus = SmsStatus.Failed;
+				ProcessStatus = SmsStatus.DeliveryError;
 			}
 			else
 			{
                 // Codes are compared in upper case; any other code leaves ProcessStatus unchanged.
-                if (smsStatusString.Equals("D")) ProcessStatus = SmsStatus.Delivering;
+                if (smsStatusString.Equals("D")) ProcessStatus = SmsStatus.Delivered;
                 if (smsStatusString.Equals("P")) ProcessStatus = SmsStatus.Processed;
                 if (smsStatusString.Equals("S")) ProcessStatus = SmsStatus.Sent;
-                if (smsStatusString.Equals("F")) ProcessStatus = SmsStatus.Dead;
+                if (smsStatusString.Equals("F")) ProcessStatus = SmsStatus.DeliveryError;
 			}
 
 			// A non-empty error_mess takes priority and overrides any status code set above.
@@ -533,7 +533,7 @@ namespace SmsP_Engine
 
 				if (!string.IsNullOrEmpty(ErrorMessage))
 				{
-					ProcessStatus = SmsStatus.Failed;
+					ProcessStatus = SmsStatus.DeliveryError;
 				}
 			}
 		}

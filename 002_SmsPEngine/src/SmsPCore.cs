@@ -504,6 +504,30 @@ namespace SmsP_Engine
 
                 Port.Open();
                 IsConnectedPrivate = true;
+                // Mono's SerialPort never raises DataReceived, so the port is also polled until
+                // Disconnect closes it.
+                SerialPort port = Port;
+                AutoResetEvent receiveNow = ReceiveNow;
+                new Thread(() => PollPort(port, receiveNow)) { IsBackground = true }.Start();
+            }
+        }
+
+        private static void PollPort(SerialPort port, AutoResetEvent receiveNow)
+        {
+            try
+            {
+                while (port.IsOpen)
+                {
+                    if (port.BytesToRead > 0)
+                    {
+                        receiveNow.Set();
+                    }
+                    Thread.Sleep(10);
+                }
+            }
+            catch (Exception)
+            {
+                // The port was closed between the check and the read.
             }
         }
 
@@ -1140,11 +1164,11 @@ namespace SmsP_Engine
                                     WriteToCurrentLog(smsItem.ErrorMessage);
                                 }
 
-                                // If no plugin changed the status, New becomes NoAnswer, so the
+                                // If no plugin changed the status, Waiting becomes ProcessedWithoutAnswer, so the
                                 // message is logged as handled without a reply.
-                                smsItem.ProcessStatus = smsItem.ProcessStatus == SmsP_Processor.SmsStatus.New ? SmsP_Processor.SmsStatus.NoAnswer : smsItem.ProcessStatus;
+                                smsItem.ProcessStatus = smsItem.ProcessStatus == SmsP_Processor.SmsStatus.Waiting ? SmsP_Processor.SmsStatus.ProcessedWithoutAnswer : smsItem.ProcessStatus;
 
-                                if (smsItem.ProcessStatus == SmsP_Processor.SmsStatus.NoAnswer)
+                                if (smsItem.ProcessStatus == SmsP_Processor.SmsStatus.ProcessedWithoutAnswer)
                                 {
                                     WriteToCurrentLog(string.Format(ResGetString("ProcessedWithoutAnswer"), smsItem.PluginName, smsItem.InMessageCommand));
                                 }
@@ -1154,7 +1178,7 @@ namespace SmsP_Engine
                                 }
                                 // Error replies are also sent back to the sender. The plugin's
                                 // OutMessage then carries the error text.
-                                if (smsItem.ProcessStatus == SmsP_Processor.SmsStatus.AnswerGenerated || smsItem.ProcessStatus == SmsP_Processor.SmsStatus.Error)
+                                if (smsItem.ProcessStatus == SmsP_Processor.SmsStatus.Processed || smsItem.ProcessStatus == SmsP_Processor.SmsStatus.Error)
                                 {
                                     smsItem.SmsEncoding = EncodingChecks.GetMessageEncoding(smsItem.OutMessage);
 
@@ -1163,14 +1187,14 @@ namespace SmsP_Engine
                                     WriteToCurrentLog(string.Format(ResGetString("GeneratedAnswerMessage"), smsItem.SmsId, smsItem.PluginName, smsItem.InMessageCommand, smsItem.SmsPhoneNumber), StatisticType.Generated);
                                 }
 
-                                if (smsItem.ProcessStatus == SmsP_Processor.SmsStatus.ApiClosedOrUnaccessable)
+                                if (smsItem.ProcessStatus == SmsP_Processor.SmsStatus.DeliveryError)
                                 {
                                     WriteToCurrentLog(string.Format("  " + ResGetString("AnyError"), smsItem.ErrorMessage));
                                 }
 
                                 WriteToCurrentLog(string.Format(ResGetString("EndProcessSms"), currentSmsId.ToString()));
 
-                                if (smsItem.ProcessStatus == SmsP_Processor.SmsStatus.AnswerGenerated || smsItem.ProcessStatus == SmsP_Processor.SmsStatus.Error)
+                                if (smsItem.ProcessStatus == SmsP_Processor.SmsStatus.Processed || smsItem.ProcessStatus == SmsP_Processor.SmsStatus.Error)
                                 {
                                     smsItem.CreatedBy = CreationType.Auto;
                                     SendSms(smsItem);
@@ -1449,9 +1473,9 @@ namespace SmsP_Engine
         {
             bool resSend = false;
             bool isConnectedByMyself = false;
-            // Status is set to SendingProcess and the type to Sent before sending. A failure
+            // Status is set to Processing and the type to Sent before sending. A failure
             // leaves Error at the end.
-            msgAnsw.ProcessStatus = SmsP_Processor.SmsStatus.SendingProcess;
+            msgAnsw.ProcessStatus = SmsP_Processor.SmsStatus.Processing;
             msgAnsw.SmsStatusType = SmsType.Sent;
 
             try
@@ -1508,7 +1532,7 @@ namespace SmsP_Engine
                     // once, then fall back to the modem if SendSmsByGatewayAndModem is set.
                     if (!resSend)
                     {
-                        if (msgAnsw.ProcessStatus == SmsP_Processor.SmsStatus.ApiClosedOrUnaccessable)
+                        if (msgAnsw.ProcessStatus == SmsP_Processor.SmsStatus.DeliveryError)
                         {
                             string msgerror = msgAnsw.ErrorMessage;
                             // The gateway's English error strings are mapped to localized resource
@@ -1578,7 +1602,7 @@ namespace SmsP_Engine
                     // The part count is worked out after sending, from the text, the channel
                     // actually used and the encoding, for the statistics line.
                     msgAnsw.SmsCountOfParts = EncodingChecks.GetCountParts(msgAnsw.OutMessage, msgAnsw.SelectedSendMode, msgAnsw.SmsEncoding);
-                    msgAnsw.ProcessStatus = SmsP_Processor.SmsStatus.Success;
+                    msgAnsw.ProcessStatus = SmsP_Processor.SmsStatus.Sent;
                     WriteToStatisticLog(StatisticToString(msgAnsw));
                 }
                 else
@@ -1662,7 +1686,7 @@ namespace SmsP_Engine
                     {
                         sms.SelectedSendMode = SendMode.GSM;
                         sms.SmsCountOfParts = EncodingChecks.GetCountParts(sms.OutMessage, sms.SelectedSendMode, sms.SmsEncoding);
-                        sms.ProcessStatus = SmsP_Processor.SmsStatus.Success;
+                        sms.ProcessStatus = SmsP_Processor.SmsStatus.Sent;
                         WriteToStatisticLog(StatisticToString(sms));
                     }
                 }

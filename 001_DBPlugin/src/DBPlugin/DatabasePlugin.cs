@@ -112,7 +112,7 @@ namespace DBPlugin
 
 		public SmsStatus ProcessSMS(SMSBase message)
 		{
-			var Result = SmsStatus.InProcess;
+			var Result = SmsStatus.Waiting;
             _debugLog.WriteToLog(String.Format("{0} method started...", "ProcessSMS"));
 			message.PluginName = Name;
 			try
@@ -120,12 +120,12 @@ namespace DBPlugin
 				message.ErrorMessage = string.Empty;
 				ErrorMessagePrivate = string.Empty;
 				IsErrorOccuredPrivate = false;
-				if (message.ProcessType.Equals(MessageProcess.Sms))
+				if (message.ProcessType.Equals(MessageProcess.Command))
 				{
 					foreach (PluginCommand curCommand in PluginOpts.PluginCommands)
 					{
 						// The first command in configuration order wins. If nothing matches,
-						// Result stays InProcess and no reply is produced.
+						// Result stays Waiting and no reply is produced.
 						if (IsEqualCommands(curCommand, message.InMessageCommand))
 						{
 							ActionAnswerMessage(message, curCommand.Action);
@@ -161,7 +161,7 @@ namespace DBPlugin
 						throw new Exception(ErrorErrorActionNotFound);
 					message.InMessageCommand = ErrorAnswerText;
 					ActionAnswerMessage(message, PluginOpts.ErrorAction, false);
-					message.ProcessStatus = SmsStatus.Canceled;
+					message.ProcessStatus = SmsStatus.ProcessedWithoutAnswer;
 					Result = message.ProcessStatus;
 				}
 				catch (Exception fexcp)
@@ -295,9 +295,8 @@ namespace DBPlugin
 				if (action.AnswerType == null)
 					throw new Exception(ErrorAnswerTypeNotFound);
 
-				// Only command actions configure the database, and only the StoredProcedure type
-				// does anything inside this branch. A command action of type Text, File or None
-				// therefore sets no reply here.
+				// Only command actions configure the database and call a stored procedure. Text,
+				// File and None answer commands, the default and the error action alike.
 				if (isCommand)
 				{
 					// Определяем строку подключения. Сначала из действия, иначе из общих параметров плагина.
@@ -319,8 +318,8 @@ namespace DBPlugin
 					{
 						StoredProcedure.ConnectionString = action.ConnectionString;
 					}
-
-					if (action.AnswerType.ToUpper().Equals(AnswerTypesNames.StoredProcedure.ToUpper()))
+				}
+					if (isCommand && action.AnswerType.ToUpper().Equals(Constants.WordStoredProcedure.ToUpper()))
 					{
 						if (action.AnswerValue == null)
 							throw new Exception(ErrorAnswerValueNotFound);
@@ -354,27 +353,26 @@ namespace DBPlugin
 						// reply takes its status from @ResultCode, which must fit in a byte.
 						if (message.OutMessage.Equals(string.Empty))
 						{
-							message.ProcessStatus = SmsStatus.Canceled;
+							message.ProcessStatus = SmsStatus.ProcessedWithoutAnswer;
 						}
 						else
 						{
 							message.ProcessStatus = (SmsStatus)(Convert.ToByte(GetDataFromDb["@ResultCode"].Value));
 						}
 					}
-				}
-				else if (action.AnswerType.ToUpper().Equals(AnswerTypesNames.None.ToUpper()))
+				else if (action.AnswerType.ToUpper().Equals(Constants.WordNone.ToUpper()))
 				{
 					message.OutMessage = string.Empty;
-					message.ProcessStatus = SmsStatus.Canceled;
+					message.ProcessStatus = SmsStatus.ProcessedWithoutAnswer;
 				}
-				else if (action.AnswerType.ToUpper().Equals(AnswerTypesNames.Text.ToUpper()))
+				else if (action.AnswerType.ToUpper().Equals(Constants.WordText.ToUpper()))
 				{
 					if (action.AnswerValue == null)
 						throw new Exception(ErrorAnswerValueNotFound);
 					message.OutMessage = action.AnswerValue;
-					message.ProcessStatus = SmsStatus.Approved;
+					message.ProcessStatus = SmsStatus.Processed;
 				}
-				else if (action.AnswerType.ToUpper().Equals(AnswerTypesNames.File.ToUpper()))
+				else if (action.AnswerType.ToUpper().Equals(Constants.WordFile.ToUpper()))
 				{
 					if (action.AnswerValue == null)
 						throw new Exception(ErrorAnswerValueNotFound);
@@ -382,7 +380,7 @@ namespace DBPlugin
 					{
 						message.OutMessage = filestr.ReadToEnd();
 					}
-					message.ProcessStatus = SmsStatus.Approved;
+					message.ProcessStatus = SmsStatus.Processed;
 				}
                 // GatewayOptions определяет, как GateWay должен обрабатывать сообщения
                 // сообщениями при их обработке.  Есть опции по умолчанию, и опции для каждой команды.
@@ -441,7 +439,7 @@ namespace DBPlugin
                 // Дефолтные опции плагина
                 PluginOpts.ConnectionString = DefConnectionString;
 				PluginOpts.DefaultAction = new BaseAction();
-				PluginOpts.DefaultAction.AnswerType = AnswerTypesNames.Text;
+				PluginOpts.DefaultAction.AnswerType = Constants.WordText;
 				PluginOpts.DefaultAction.AnswerValue = DefDefualtActionAnswerText;
 				PluginOpts.PluginCommands = new List<PluginCommand>();
 				// Создаём новую команду по умолчанию
@@ -449,11 +447,11 @@ namespace DBPlugin
 				newCommand.BaseCommand = DefCommand1;
 				// Action is used without being created here, so PluginCommand is expected to
 				// construct it.
-				newCommand.Action.AnswerType = AnswerTypesNames.StoredProcedure;
+				newCommand.Action.AnswerType = Constants.WordStoredProcedure;
 				newCommand.Action.AnswerValue = DefAnswerValue1;
 				PluginOpts.PluginCommands.Add(newCommand);
 				PluginOpts.ErrorAction = new BaseAction();
-				PluginOpts.ErrorAction.AnswerType = AnswerTypesNames.Text;
+				PluginOpts.ErrorAction.AnswerType = Constants.WordText;
 				PluginOpts.ErrorAction.AnswerValue = DefErrorActionAnswerText;
 				PluginOpts.SaveToXmlFile(Path.Combine(PluginPathPrivate, PluginConfigFileName));
 			}
@@ -486,7 +484,7 @@ namespace DBPlugin
             {
                 try
                 {
-                    logHandler = new Logging(LoggingMode.LogFile, GetLogFileName(), string.Empty);                
+                    logHandler = new Logging(LoggingMode.File, GetLogFileName(), string.Empty);                
                 } 
                 catch {
                    logHandler = null;

@@ -11,7 +11,7 @@ using System.Windows.Forms;
 
 using SMSPerformer.Classes;
 
-using SMSPerformer.Properties;
+using SmsPSender;
 
 using SmsP_Engine;
 

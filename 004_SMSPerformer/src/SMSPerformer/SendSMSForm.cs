@@ -7,6 +7,7 @@ using System.Collections.Generic;
 using SmsP_Engine;
 using SMSPerformer.Classes;
 using System.Diagnostics.CodeAnalysis;
+using SmsPSender;
 
 namespace SMSPerformer
 {
@@ -97,15 +98,15 @@ namespace SMSPerformer
             string tmMess = string.Empty;
             switch (smsType)
             {
-                case WriteSmsType.RecievedSMS:
+                case WriteSmsType.Recieved:
                     tmString = string.Format(Captions.ResGetString("RecievedFrom"), smsToLog.SmsPhoneNumber, smsToLog.CreateDate, smsToLog.SmsId.ToString());
                     tmMess = smsToLog.InMessage;
                     break;
-                case WriteSmsType.SentSms:
+                case WriteSmsType.Sent:
                     tmString = string.Format(Captions.ResGetString("SentTo"), smsToLog.SmsPhoneNumber, DateTime.Now, smsToLog.SmsId.ToString());
                     tmMess = smsToLog.OutMessage;
                     break;
-                case WriteSmsType.GeneratedSms:
+                case WriteSmsType.Generated:
                     tmString = string.Format(Captions.ResGetString("GeneratedTo"), smsToLog.SmsPhoneNumber, DateTime.Now, smsToLog.SmsId.ToString());
                     tmMess = smsToLog.OutMessage;
                     break;
@@ -135,7 +136,7 @@ namespace SMSPerformer
             sms.SmsId = MainForm.MobileAdv.SmsId;
             // The message is logged as generated before it is queued, so it appears in the log
             // even if queueing or sending throws below.
-            this.WriteSmsToLog(sms, WriteSmsType.GeneratedSms);
+            this.WriteSmsToLog(sms, WriteSmsType.Generated);
             MainForm.CurrentLogWrite(string.Format(this.Captions.ResGetString("GeneretedMessageUser"), sms.SmsId.ToString(), sms.SmsPhoneNumber, this.Captions.ResGetString("ByUser")), StatisticType.Generated);
             try
             {

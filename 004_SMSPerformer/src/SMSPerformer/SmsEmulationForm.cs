@@ -20,7 +20,7 @@ namespace SMSPerformer
 		private static SmsP_Engine.Logging CurrentLog;
 		private int MaxSmsLength = 650;
 		private SmsP_Engine.Sms msg;
-		private SMSEncoding UserSmsEncoding = SMSEncoding.ENC_8BIT;
+		private SMSEncoding UserSmsEncoding = SMSEncoding.Encoding8Bit;
 		private readonly bool IsSendByModem;
 		private string messageTextCor = string.Empty;
 		private MainForm ParentMainForm;
@@ -137,20 +137,20 @@ namespace SMSPerformer
 			string head = string.Empty;
 			string body = string.Empty;
 			switch (smsType) {
-				case WriteSmsType.SmsReceived:
+				case WriteSmsType.Recieved:
 				// The head text is built for every message type but is not written by this method;
 				// only the body and gateway details are logged.
 				head = string.Format(Captions.ResGetString("RecievedFrom"),
 									 smsToLog.SmsPhoneNumber, smsToLog.CreateDate, smsToLog.SmsId.ToString());
 				body = smsToLog.InMessage;
 				break;
-				case WriteSmsType.SmsSent:
+				case WriteSmsType.Sent:
 				head = string.Format(Captions.ResGetString("SentTo"),
 									 smsToLog.SmsPhoneNumber, DateTime.Now, smsToLog.SmsId.ToString());
 				body = smsToLog.OutMessage;
 				break;
 
-				case WriteSmsType.SmsGenerated:
+				case WriteSmsType.Generated:
 				head = string.Format(Captions.ResGetString("GeneratedTo"),
 									 smsToLog.SmsPhoneNumber, DateTime.Now, smsToLog.SmsId.ToString());
 				body = smsToLog.OutMessage;
@@ -191,17 +191,17 @@ namespace SMSPerformer
 			string head = string.Empty;
 			string body = string.Empty;
 			switch (smsType) {
-				case WriteSmsType.SmsReceived:
+				case WriteSmsType.Recieved:
 				head = string.Format(Captions.ResGetString("RecievedFrom"),
 									 smsToLog.SmsPhoneNumber, smsToLog.CreateDate, smsToLog.SmsId.ToString());
 				body = smsToLog.InMessage;
 				break;
-				case WriteSmsType.SmsSent:
+				case WriteSmsType.Sent:
 				head = string.Format(Captions.ResGetString("SentTo"),
 									 smsToLog.SmsPhoneNumber, DateTime.Now, smsToLog.SmsId.ToString());
 				body = smsToLog.OutMessage;
 				break;
-				case WriteSmsType.SmsGenerated:
+				case WriteSmsType.Generated:
 				head = string.Format(Captions.ResGetString("GeneratedTo"),
 									 smsToLog.SmsPhoneNumber, DateTime.Now, smsToLog.SmsId.ToString());
 				body = smsToLog.OutMessage;
@@ -230,13 +230,13 @@ namespace SMSPerformer
 					smsMessage = EncodingChecks.TrasliterateSMS(smsMessage);
 				}
 
-				WriteSmsToLog(msg, WriteSmsType.SmsGenerated);
+				WriteSmsToLog(msg, WriteSmsType.Generated);
 				MainForm.CurrentLogWrite(string.Format(
 					Captions.ResGetString("GeneretedMessageUser"),
 					msg.SmsId.ToString(),
 					msg.SmsPhoneNumber,
 					Captions.ResGetString("ByUser"))
-					, StatisticType.SmsGenerated);
+					, StatisticType.Generated);
 
 				// The message is queued and the whole queue is then sent. The count shown is
 				// whatever the send call returns.
@@ -285,7 +285,7 @@ namespace SMSPerformer
 			// instead of 70. For example, 71 characters gives ceil(71 / 65) = 2 parts, while 70
 			// characters is one part.
 			MaxSmsLength = messageTextCor.Length > MaxUTF16One ? MaxUTF16Many : MaxUTF16One;
-			UserSmsEncoding = SMSEncoding.ENC_UCS2;
+			UserSmsEncoding = SMSEncoding.UCS2;
 		}
 
 		private void Encoding8bitSet()
@@ -294,7 +294,7 @@ namespace SMSPerformer
 			// The 8-bit limit drops from 140 to 130 once the message exceeds one part. For
 			// example, 141 characters gives ceil(141 / 130) = 2 parts.
 			MaxSmsLength = messageTextCor.Length > MaxUTF8One ? MaxUTF8Many : MaxUTF8One;
-			UserSmsEncoding = SMSEncoding.ENC_8BIT;
+			UserSmsEncoding = SMSEncoding.Encoding8Bit;
 		}
 
 		private void Encoding7bitSet()
@@ -302,7 +302,7 @@ namespace SMSPerformer
 			// The 7-bit limit stays at 160 whatever the length, so 320 characters counts as 2
 			// parts.
 			MaxSmsLength = MaxGSMOne;
-			UserSmsEncoding = SMSEncoding.ENC_7BIT;
+			UserSmsEncoding = SMSEncoding.Encoding7Bit;
 		}
 
 		private void MessageLengthChanged()
@@ -317,13 +317,13 @@ namespace SMSPerformer
 				// normalized text.
 				UserSmsEncoding = EncodingChecks.GetMessageEncoding(MessageTextBox.Text);
 				switch (UserSmsEncoding) {
-					case SMSEncoding.ENC_7BIT:
+					case SMSEncoding.Encoding7Bit:
 					Encoding7bitSet();
 					break;
-					case SMSEncoding.ENC_8BIT:
+					case SMSEncoding.Encoding8Bit:
 					Encoding8bitSet();
 					break;
-					case SMSEncoding.ENC_UCS2:
+					case SMSEncoding.UCS2:
 					EncodingUCS2Set();
 					break;
 				}
@@ -447,14 +447,14 @@ namespace SMSPerformer
 						// A blacklist status returned from processing is reported as processed
 						// without an answer, so it falls into the branch below.
 						msg.ProcessStatus =
-							(msg.ProcessStatus == SmsStatus.InBlackList) ? SmsStatus.WorkedWithoutAnswer : msg.ProcessStatus;
-						if (msg.ProcessStatus == SmsStatus.WorkedWithoutAnswer) {
+							(msg.ProcessStatus == SmsStatus.Waiting) ? SmsStatus.ProcessedWithoutAnswer : msg.ProcessStatus;
+						if (msg.ProcessStatus == SmsStatus.ProcessedWithoutAnswer) {
 							CurrentLogWrite(string.Format(Captions.ResGetString("ProcessedWithoutAnswer"),
 														  msg.PluginName, msg.InMessageCommand));
 
 						}
 
-						if (msg.ProcessStatus == SmsStatus.ErrorInPlugin) {
+						if (msg.ProcessStatus == SmsStatus.Error) {
 							CurrentLogWrite(string.Format(Captions.ResGetString("ErrorPluginGenerateSms"),
 														  msg.ErrorMessage));
 
@@ -462,26 +462,26 @@ namespace SMSPerformer
 
 						// A plugin error still produces an outgoing text, so it also gets an
 						// encoding from that text and a new id.
-						if (msg.ProcessStatus == SmsStatus.ProcessedAndAnswerSMS ||
-							msg.ProcessStatus == SmsStatus.ErrorInPlugin) {
+						if (msg.ProcessStatus == SmsStatus.Processed ||
+							msg.ProcessStatus == SmsStatus.Error) {
 							msg.SmsEncoding = EncodingChecks.GetMessageEncoding(msg.OutMessage);
 							(MainForm.MobileAdv.SmsId)++;
 							msg.SmsId = MainForm.MobileAdv.SmsId;
 
 							CurrentLogWrite(string.Format(Captions.ResGetString("GeneratedAnswerMessage"),
-														  msg.SmsId, msg.PluginName, msg.InMessageCommand, msg.SmsPhoneNumber), StatisticType.SmsGenerated);
+														  msg.SmsId, msg.PluginName, msg.InMessageCommand, msg.SmsPhoneNumber), StatisticType.Generated);
 						}
 
-						if (msg.ProcessStatus == SmsStatus.ErrorOccured) {
+						if (msg.ProcessStatus == SmsStatus.DeliveryError) {
 							CurrentLogWrite(string.Format("  " + Captions.ResGetString("AnyError"),
 														  msg.ErrorMessage));
 						}
-						WriteSmsToCurrentLog(msg, WriteSmsType.SmsGenerated);
+						WriteSmsToCurrentLog(msg, WriteSmsType.Generated);
 					} catch (Exception ex) {
 						CurrentLogWrite(string.Format(Captions.ResGetString("AnyError"), ex.Message));
 					}
 				} else {
-					CurrentLogWrite(Captions.ResGetString("IgnoredFindInBlackList"), StatisticType.SmsIgnored);
+					CurrentLogWrite(Captions.ResGetString("IgnoredFindInBlackList"), StatisticType.BlackListed);
 				}
 			} else {
 

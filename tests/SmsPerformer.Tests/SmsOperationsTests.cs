@@ -1,0 +1,126 @@
+using System.Collections.Generic;
+using System.IO;
+using SmsP_Engine;
+using SmsP_Processor;
+using Xunit;
+
+namespace SmsPerformer.Tests
+{
+    /// <summary>
+    /// Messages routed by SmsOperations to the DB plug-in, loaded as the program loads it.
+    /// </summary>
+    public class SmsOperationsTests
+    {
+        internal static string PluginFile
+        {
+            get { return Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "DBPlugin.dll"); }
+        }
+
+        internal static BaseAction Action(string answerType, string answerValue)
+        {
+            return new BaseAction { AnswerType = answerType, AnswerValue = answerValue };
+        }
+
+        internal static PluginCommand Command(string name, BaseAction action, params string[] aliases)
+        {
+            return new PluginCommand { BaseCommand = name, Action = action, CommandAliases = new List<string>(aliases) };
+        }
+
+        /// <summary>
+        /// Writes DatabasePlugin.cfg into the current folder, where the plug-in reads it under Mono,
+        /// and loads the plug-in into a new SmsOperations.
+        /// </summary>
+        internal static SmsOperations Load(string connectionString, params PluginCommand[] commands)
+        {
+            PluginOptions options = new PluginOptions();
+            options.ConnectionString = connectionString;
+            options.PluginCommands.AddRange(commands);
+            options.DefaultAction = Action(Constants.WordText, "Default answer");
+            options.ErrorAction = Action(Constants.WordText, "Error answer");
+            options.SaveToXmlFile("DatabasePlugin.cfg");
+            SmsOperations operations = new SmsOperations();
+            operations.AddPlugins(PluginManager.LoadPlugin(PluginFile, true), true);
+            return operations;
+        }
+
+        internal static Sms Answer(SmsOperations operations, string text)
+        {
+            Sms sms = new Sms("+380501234567", System.DateTime.Now, text);
+            operations.AnswerMessageFull(sms);
+            return sms;
+        }
+
+        [Fact]
+        public void CommandsAreAnsweredByTheirAction()
+        {
+            using (TempFolder folder = new TempFolder())
+            {
+                File.WriteAllText(folder.File("help.txt"), "Help text");
+                SmsOperations operations = Load("Data Source=127.0.0.1,1",
+                    Command("PING", Action(Constants.WordText, "PONG")),
+                    Command("HELP", Action(Constants.WordFile, folder.File("help.txt")), "?"),
+                    Command("STOP", Action(Constants.WordNone, null)),
+                    Command("BAL*", Action(Constants.WordText, "Balance")));
+
+                Sms sms = Answer(operations, "  ping  me");
+                Assert.Equal("ping", sms.InMessageCommand);
+                Assert.Equal("PONG", sms.OutMessage);
+                Assert.Equal(SmsStatus.Processed, sms.ProcessStatus);
+                Assert.Equal("DBPlugin", sms.PluginName);
+
+                Assert.Equal("Help text", Answer(operations, "? please").OutMessage);
+                Assert.Equal("Balance", Answer(operations, "balance").OutMessage);
+
+                sms = Answer(operations, "STOP");
+                Assert.Equal(string.Empty, sms.OutMessage);
+                Assert.Equal(SmsStatus.ProcessedWithoutAnswer, sms.ProcessStatus);
+                Assert.False(operations.IsErrorAccrue);
+            }
+        }
+
+        [Fact]
+        public void UnmatchedMessageGoesToTheDefaultPlugin()
+        {
+            using (TempFolder folder = new TempFolder())
+            {
+                Sms sms = Answer(Load("Data Source=127.0.0.1,1", Command("PING", Action(Constants.WordText, "PONG"))), "hello there");
+                Assert.Equal("Default answer", sms.OutMessage);
+                Assert.Equal(MessageProcess.Default, sms.ProcessType);
+                Assert.Equal(SmsStatus.Processed, sms.ProcessStatus);
+            }
+        }
+
+        [Fact]
+        public void FailingCommandIsReportedAndGetsTheErrorAction()
+        {
+            using (TempFolder folder = new TempFolder())
+            {
+                SmsOperations operations = Load("Data Source=127.0.0.1,1;Connect Timeout=2",
+                    Command("DBTEST", Action(Constants.WordStoredProcedure, "sp_DbTest")));
+                Sms sms = Answer(operations, "DBTEST 1");
+                Assert.True(operations.IsErrorAccrue);
+                Assert.NotEmpty(operations.ErrorMessage);
+                Assert.Equal("Error answer", sms.OutMessage);
+
+                Assert.False(Answer(operations, "other").ProcessStatus == SmsStatus.Waiting);
+                Assert.False(operations.IsErrorAccrue);
+            }
+        }
+
+        [Fact]
+        public void MissingOptionsFileIsCreatedWithDefaults()
+        {
+            using (TempFolder folder = new TempFolder())
+            {
+                SmsOperations operations = new SmsOperations();
+                operations.AddPlugins(PluginManager.LoadPlugin(PluginFile, true), true);
+                Assert.True(File.Exists(folder.File("DatabasePlugin.cfg")));
+                PluginOptions options = new PluginOptions();
+                options.LoadFromXmlFile(folder.File("DatabasePlugin.cfg"));
+                Assert.Equal("DBTEST", options.PluginCommands[0].BaseCommand);
+                Assert.Equal("sp_DbTest", options.PluginCommands[0].Action.AnswerValue);
+                Assert.Equal("Default answer text...", Answer(operations, "anything").OutMessage);
+            }
+        }
+    }
+}
