@@ -1510,7 +1510,7 @@ namespace SmsP_Engine
                         msgAnsw.SelectedSendMode = SendMode.GateWay;
                         // A successful gateway send re-arms the gateway error alert. After a
                         // failure, further alerts stay muted until a gateway send succeeds again.
-                        this._allowNotifySMS = true;
+                        this._allowNotifySMS |= resSend;
                     }
                     catch (Exception e)
                     {

@@ -47,11 +47,11 @@ namespace SmsPerformer.Tests
             SmsPCore core = new SmsPCore();
 
             SmsCollection joined = SmsPCore.Concatenate(core.ParsePduMessages(Listing(part1, part2)));
-            Assert.Equal(1, joined.Count);
+            Assert.Single(joined);
             Assert.Equal("Первая часть", joined[0].InMessage);
             Assert.Equal(new[] { 1, 2 }, joined[0].IndexList.ToArray());
 
-            Assert.Equal(0, SmsPCore.Concatenate(core.ParsePduMessages(Listing(part1))).Count);
+            Assert.Empty(SmsPCore.Concatenate(core.ParsePduMessages(Listing(part1))));
         }
 
         [Fact]

@@ -32,15 +32,20 @@ namespace SmsPerformer.Tests
         /// </summary>
         internal static SmsOperations Load(string connectionString, params PluginCommand[] commands)
         {
+            WriteOptions(connectionString, commands);
+            SmsOperations operations = new SmsOperations();
+            operations.AddPlugins(PluginManager.LoadPlugin(PluginFile, true), true);
+            return operations;
+        }
+
+        internal static void WriteOptions(string connectionString, params PluginCommand[] commands)
+        {
             PluginOptions options = new PluginOptions();
             options.ConnectionString = connectionString;
             options.PluginCommands.AddRange(commands);
             options.DefaultAction = Action(Constants.WordText, "Default answer");
             options.ErrorAction = Action(Constants.WordText, "Error answer");
             options.SaveToXmlFile("DatabasePlugin.cfg");
-            SmsOperations operations = new SmsOperations();
-            operations.AddPlugins(PluginManager.LoadPlugin(PluginFile, true), true);
-            return operations;
         }
 
         internal static Sms Answer(SmsOperations operations, string text)
@@ -91,19 +96,26 @@ namespace SmsPerformer.Tests
         }
 
         [Fact]
-        public void FailingCommandIsReportedAndGetsTheErrorAction()
+        public void ProcedureAnswersItsCommandAndAFailingOneGetsTheErrorAction()
         {
             using (TempFolder folder = new TempFolder())
+            using (SqlServerStandIn server = new SqlServerStandIn(StandIn.FreePort()))
             {
-                SmsOperations operations = Load("Data Source=127.0.0.1,1;Connect Timeout=2",
-                    Command("DBTEST", Action(Constants.WordStoredProcedure, "sp_DbTest")));
-                Sms sms = Answer(operations, "DBTEST 1");
-                Assert.True(operations.IsErrorAccrue);
-                Assert.NotEmpty(operations.ErrorMessage);
-                Assert.Equal("Error answer", sms.OutMessage);
+                SmsOperations operations = Load(server.ConnectionString,
+                    Command("DBTEST", Action(Constants.WordStoredProcedure, "sp_DbTest")),
+                    Command("BAD", Action(Constants.WordStoredProcedure, "sp_Missing")));
 
-                Assert.False(Answer(operations, "other").ProcessStatus == SmsStatus.Waiting);
+                Sms sms = Answer(operations, "dbtest how are you");
+                Assert.Equal("DBTEST answer for +380501234567: how are you", sms.OutMessage);
+                Assert.Equal("DBTEST", sms.InMessageCommand);
+                Assert.Equal(SmsStatus.Processed, sms.ProcessStatus);
                 Assert.False(operations.IsErrorAccrue);
+
+                sms = Answer(operations, "BAD 1");
+                Assert.True(operations.IsErrorAccrue);
+                Assert.Contains("sp_Missing", operations.ErrorMessage);
+                Assert.Equal("Error answer", sms.OutMessage);
+                Assert.Equal(SmsStatus.ProcessedWithoutAnswer, sms.ProcessStatus);
             }
         }
 

@@ -101,7 +101,7 @@ namespace SMSPerformer
             // 
             // MainForm
             // 
-            this.ClientSize = new System.Drawing.Size(760, 480);
+            this.ClientSize = new System.Drawing.Size(900, 500);
             this.Controls.Add(this.logTextBox);
             this.Controls.Add(this.statusStrip);
             this.Controls.Add(this.menuStrip);

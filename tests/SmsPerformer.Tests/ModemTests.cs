@@ -1,0 +1,114 @@
+using System;
+using System.IO;
+using SmsP_Engine;
+using SmsP_Processor;
+using Xunit;
+
+namespace SmsPerformer.Tests
+{
+    /// <summary>
+    /// SmsPCore driving the GSM modem stand-in over a pseudo-terminal.
+    /// </summary>
+    public class ModemTests
+    {
+        [Fact]
+        public void ConnectsAndLogsTheModemInformation()
+        {
+            using (TempFolder folder = new TempFolder())
+            using (new ModemStandIn(folder))
+            {
+                SmsPCore core = ModemStandIn.Core(folder);
+                core.Connect();
+                core.TryConnectToModem();
+                core.GetModemInfo();
+                core.Disconnect();
+                Assert.Equal("350000000000001", Verify.DevIMEI);
+                Assert.Contains("Производитель - TestMaker", ModemStandIn.Log(folder));
+                Assert.Contains("350000000000001", ModemStandIn.Log(folder));
+            }
+        }
+
+        [Fact]
+        public void IncomingMessagesAreCheckedAnsweredAndDeleted()
+        {
+            using (TempFolder folder = new TempFolder())
+            using (ModemStandIn modem = new ModemStandIn(folder))
+            {
+                SmsOperations operations = SmsOperationsTests.Load("Data Source=127.0.0.1,1",
+                    SmsOperationsTests.Command("PING", SmsOperationsTests.Action(Constants.WordText, "PONG")));
+                File.WriteAllText(folder.File("BlackList.txt"), "+38067*");
+                SmsPCore core = ModemStandIn.Core(folder);
+                core.SetOnBlackList(new BlackList(folder.File("BlackList.txt")));
+                core.SetOnProcessSmsByPlugins(operations);
+                core.EnableRecievingSms(SmsPCoreConst.Sim);
+                modem.Receive("1", "+380501234567", "ping");
+                modem.Receive("2", "12345", "ping");
+                modem.Receive("3", "+380671234567", "ping");
+                modem.Receive("4", "+380509999999", "Длинное сообщение, которое не помещается в одну часть: " + new string('ж', 80));
+
+                Assert.Equal(4, core.GetAndProccessAllSms().Count);
+
+                Assert.Equal(new[] { "+380501234567: PONG Demo", "+380509999999: Default answer Demo" }, modem.Sent());
+                Assert.Empty(Directory.GetFiles(folder.File("inbox")));
+                Assert.Empty(core.GetAndProccessAllSms());
+                string log = ModemStandIn.Log(folder);
+                Assert.Contains("Номер адресата не содержит", log);
+                Assert.Contains("находящегося в черном списке", log);
+                Assert.Contains("Получено SMS от +380509999999", File.ReadAllText(folder.File("messages.log"), System.Text.Encoding.GetEncoding(1251)));
+            }
+        }
+
+        [Fact]
+        public void SendsToEachQueuedNumberWithTheDemoMark()
+        {
+            using (TempFolder folder = new TempFolder())
+            using (ModemStandIn modem = new ModemStandIn(folder))
+            {
+                SmsPCore core = ModemStandIn.Core(folder);
+                foreach (string phone in new[] { "+380501111111", "+380502222222" })
+                {
+                    Sms sms = new Sms(phone, DateTime.Now, "Привет", SMSEncoding.UCS2);
+                    sms.OutMessage = sms.InMessage;
+                    core.AddSmsToQueue(sms);
+                }
+                Assert.Equal(2, core.SendingManySms());
+                Assert.Equal(new[] { "+380501111111: Привет Demo", "+380502222222: Привет Demo" }, modem.Sent());
+            }
+        }
+
+        [Fact]
+        public void UssdAnswerIsLogged()
+        {
+            using (TempFolder folder = new TempFolder())
+            using (new ModemStandIn(folder))
+            {
+                ModemStandIn.Core(folder).SendUSSDRequest("*111#");
+                Assert.Contains("USSD ответ на *111#: Balance: 123.45", ModemStandIn.Log(folder));
+            }
+        }
+
+        [Fact]
+        public void ModemErrorIsReported()
+        {
+            using (TempFolder folder = new TempFolder())
+            using (ModemStandIn modem = new ModemStandIn(folder))
+            {
+                SmsPCore core = ModemStandIn.Core(folder);
+                core.MaxTryToSendSms = 2;
+                core.Connect();
+                modem.Fail(true);
+                Sms sms = new Sms("+380501111111", DateTime.Now, "hi");
+                sms.OutMessage = "hi";
+                Assert.False(core.SendSms(sms, SmsPCoreConst.Modem));
+                Assert.Equal(SmsStatus.Error, sms.ProcessStatus);
+                Assert.Contains("Ошибка: режим PDU не может быть установлен", ModemStandIn.Log(folder));
+                Assert.Contains("Попытка 2 из 2: неудачно", ModemStandIn.Log(folder));
+                Assert.Contains("Ошибка отправки сообщения", ModemStandIn.Log(folder));
+                Assert.Empty(modem.Sent());
+
+                core.Disconnect();
+                Assert.Throws<ApplicationException>(() => core.TryConnectToModem());
+            }
+        }
+    }
+}
