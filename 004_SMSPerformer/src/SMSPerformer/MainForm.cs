@@ -48,41 +48,29 @@ namespace SMSPerformer
 
         public static void CurrentLogWrite(string text)
         {
-            try
-            {
-                if (CurrentLog != null)
-                {
-                    CurrentLog.LogWrite(text);
-                }
-            }
-            catch (Exception ex)
-            {
-                MessageBox.Show(ex.Message, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Error);
-            }
+            Write(CurrentLog, log => log.LogWrite(text));
         }
 
         public static void CurrentLogWrite(string text, StatisticType statisticType)
         {
-            try
-            {
-                if (CurrentLog != null)
-                {
-                    CurrentLog.LogWrite(text, statisticType);
-                }
-            }
-            catch (Exception ex)
-            {
-                MessageBox.Show(ex.Message, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Error);
-            }
+            Write(CurrentLog, log => log.LogWrite(text, statisticType));
         }
 
         public static void MessagesLogWriteNoTime(string text)
         {
+            Write(MessagesLog, log => log.LogWriteNoTime(text));
+        }
+
+        /// <summary>
+        /// A log that is not set is skipped; a failing one is shown to the user.
+        /// </summary>
+        private static void Write(Logging log, Action<Logging> write)
+        {
             try
             {
-                if (MessagesLog != null)
+                if (log != null)
                 {
-                    MessagesLog.LogWriteNoTime(text);
+                    write(log);
                 }
             }
             catch (Exception ex)
