@@ -18,6 +18,12 @@ namespace SmsP_Engine
         private string _templateFileName;
 
         private string _logPath = string.Empty;
+
+        /// <summary>
+        /// The program's timers and its window log at the same time; a file open for one write
+        /// refuses another.
+        /// </summary>
+        private static readonly object FileLock = new object();
         public bool IsWriteToFile
         {
             get { return IsWriteToFilePrivate; }
@@ -77,6 +83,7 @@ namespace SmsP_Engine
         private static void LogToFileWrite(string logFileName, string strWriteToLog)
         {
             // Each call opens, appends to and closes the file, using code page 1251.
+            lock (FileLock)
             using (var defTextWriter = new StreamWriter(logFileName, true, Encoding.GetEncoding(1251)))
             {
                 defTextWriter.WriteLine(DateTime.Now.ToString("dd.MM.yyyy HH:mm:ss") + "  " + strWriteToLog);
@@ -135,6 +142,7 @@ namespace SmsP_Engine
         [SecurityPermissionAttribute(SecurityAction.Assert, Unrestricted = true)]
         private static void LogToFileWriteNoTime(string logFileName, string strWriteToLog)
         {
+            lock (FileLock)
             using (var defTextWriter = new StreamWriter(logFileName, true, Encoding.GetEncoding(1251)))
             {
                 defTextWriter.WriteLine(strWriteToLog);

@@ -1207,7 +1207,7 @@ namespace SmsP_Engine
                         }
                         else
                         {
-                            WriteToCurrentLog(ResGetString("IgnoredFindInBlackList"), StatisticType.BlackListed);
+                            WriteToCurrentLog(string.Format(ResGetString("IgnoredFindInBlackList"), smsItem.SmsPhoneNumber), StatisticType.BlackListed);
                             WriteToCurrentLog(string.Format(ResGetString("EndProcessSms"), currentSmsId.ToString()));
                         }
                     }
@@ -1574,7 +1574,7 @@ namespace SmsP_Engine
 
                         if (this.SendSmsByGatewayAndModem)
                         {
-                            this.WriteToCurrentLog(ResGetString("TrySendByModemGateWayError"));
+                            this.WriteToCurrentLog(string.Format(ResGetString("TrySendByModemGateWayError"), msgAnsw.ErrorMessage));
                             resSend = this.SendSmsByModem(msgAnsw);
                             msgAnsw.SelectedSendMode = SendMode.GSM;
                         }

@@ -51,7 +51,7 @@ namespace ModemStub
             }
             if (O("sent") != null)
             {
-                SentCount = Directory.GetFiles(O("sent")).Length;
+                SentCount = Directory.GetFiles(O("sent"), "*.txt").Length;
             }
 
             Stream input = Console.OpenStandardInput(), output = Console.OpenStandardOutput();
@@ -361,8 +361,11 @@ namespace ModemStub
 
                 if (O("sent") != null)
                 {
-                    File.WriteAllText(Path.Combine(O("sent"), (++SentCount).ToString("D4") + ".txt"), "Number: " + number + "\nDCS: " + dcs.ToString("X2")
+                    // Written under another name and renamed, so a reader never sees half a record.
+                    string record = Path.Combine(O("sent"), (++SentCount).ToString("D4") + ".txt");
+                    File.WriteAllText(record + ".tmp", "Number: " + number + "\nDCS: " + dcs.ToString("X2")
                         + (concat != null ? "\nConcat: " + concat : "") + "\nPDU: " + hex + "\n\n" + text);
+                    File.Move(record + ".tmp", record);
                 }
                 Mr = Mr % 255 + 1;
                 return "\r\n+CMGS: " + Mr + "\r\n" + Ok;

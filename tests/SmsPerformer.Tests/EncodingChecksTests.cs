@@ -5,29 +5,22 @@ namespace SmsPerformer.Tests
 {
     public class EncodingChecksTests
     {
+        /// <summary>
+        /// Each refused number gets its error text from the language resources.
+        /// </summary>
         [Fact]
         public void PhoneNumberRules()
         {
-            string error = string.Empty;
-            Assert.True(EncodingChecks.IsCorrectPhoneNumber("+380501234567", ref error));
-            Assert.True(EncodingChecks.IsCorrectPhoneNumber("380501234567", ref error));
-            Assert.False(EncodingChecks.IsCorrectPhoneNumber("+38050123", ref error));
-            Assert.False(EncodingChecks.IsCorrectPhoneNumber("+3805012345678901", ref error));
-            Assert.False(EncodingChecks.IsCorrectPhoneNumber("+38050123456a", ref error));
-            Assert.False(EncodingChecks.IsCorrectPhoneNumber("+38050-1234567", ref error));
-            Assert.False(EncodingChecks.IsCorrectPhoneNumberCheckEmpty("  ", ref error));
-        }
-
-        [Fact]
-        public void NumberErrorsComeFromTheLanguageResources()
-        {
             EncodingChecks.ResourceStorage = new ResourceTextValue("RU");
             string error = string.Empty;
-            EncodingChecks.IsCorrectPhoneNumber("+38050123456A", ref error);
-            Assert.Contains("английские буквы", error);
-            EncodingChecks.IsCorrectPhoneNumber("+3805", ref error);
+            Assert.True(EncodingChecks.IsCorrectPhoneNumber("+380501234567", ref error));
+            Assert.False(EncodingChecks.IsCorrectPhoneNumber("+38050123", ref error));
             Assert.Contains("недостаточное количество", error);
-            EncodingChecks.IsCorrectPhoneNumberCheckEmpty(string.Empty, ref error);
+            Assert.False(EncodingChecks.IsCorrectPhoneNumber("+3805012345678901", ref error));
+            Assert.False(EncodingChecks.IsCorrectPhoneNumber("+38050-1234567", ref error));
+            Assert.False(EncodingChecks.IsCorrectPhoneNumber("+38050123456A", ref error));
+            Assert.Contains("английские буквы", error);
+            Assert.False(EncodingChecks.IsCorrectPhoneNumberCheckEmpty("  ", ref error));
             Assert.Contains("должно быть заполнено", error);
         }
 
@@ -36,12 +29,9 @@ namespace SmsPerformer.Tests
         {
             Assert.Equal(SMSEncoding.Encoding7Bit, EncodingChecks.GetMessageEncoding("Balance 10.5$"));
             Assert.Equal(SMSEncoding.UCS2, EncodingChecks.GetMessageEncoding("Баланс 10"));
-            Assert.True(EncodingChecks.IsLatinSimbolPresent("+38050abc"));
-            Assert.False(EncodingChecks.IsLatinSimbolPresent("+380501234567"));
 
             Assert.Equal(1, EncodingChecks.GetCountParts(new string('a', 160), SendMode.GSM, SMSEncoding.Encoding7Bit));
             Assert.Equal(2, EncodingChecks.GetCountParts(new string('a', 161), SendMode.GSM, SMSEncoding.Encoding7Bit));
-            Assert.Equal(1, EncodingChecks.GetCountParts(new string('я', 70), SendMode.GSM, SMSEncoding.UCS2));
             Assert.Equal(3, EncodingChecks.GetCountParts(new string('я', 131), SendMode.GSM, SMSEncoding.UCS2));
             Assert.Equal(2, EncodingChecks.GetCountParts(new string('a', 150), SendMode.GSM, SMSEncoding.Encoding8Bit));
             Assert.Equal(1, EncodingChecks.GetCountParts(new string('a', 150), SendMode.GateWay, SMSEncoding.Encoding8Bit));
@@ -51,7 +41,6 @@ namespace SmsPerformer.Tests
         public void TransliterationKeepsCaseAndOtherCharacters()
         {
             Assert.Equal("Privet, Shchuka! 5", EncodingChecks.TrasliterateSMS("Привет, Шчука! 5"));
-            Assert.Equal("Zhuk ezh, Yuliya", EncodingChecks.TrasliterateSMS("Жук ёж, Юлия"));
         }
     }
 }

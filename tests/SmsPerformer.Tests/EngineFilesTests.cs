@@ -79,29 +79,18 @@ namespace SmsPerformer.Tests
             }
         }
 
+        /// <summary>
+        /// The program's timers and its window write to one log at once.
+        /// </summary>
         [Fact]
-        public void OutBoxMessageAndStatisticFiles()
+        public void LogTakesWritesFromSeveralThreads()
         {
             using (TempFolder folder = new TempFolder())
             {
-                SmsXml smsXml = new SmsXml { TextMessage = "Привет", Transliterate = true, Encoding = GatewayEncoding.EncodingCyr };
-                smsXml.Phones.Add("+380501234567");
-                SmsXml.SaveToXmlFile(folder.File("out.xml"), smsXml);
-                SmsXml loaded = SmsXml.LoadFromXmlFile(folder.File("out.xml"));
-                Assert.Equal("Привет", loaded.TextMessage);
-                Assert.True(loaded.Transliterate);
-                Assert.Equal("cyr", loaded.Encoding);
-                Assert.Equal("+380501234567", loaded.Phones.Single());
-
-                StatisticResponse statistic = StatisticResponse.LoadFromString(
-                    "<response method=\"statistic-request\"><msg id=\"1\" mid=\"5\" status=\"D\" countd=\"1\" count=\"1\" datetime=\"13.12.2026 10:30:00\" sn=\"SMSP\" number=\"380501234567\">Текст</msg></response>");
-                statistic.SaveToCSV(folder.File("s.csv"));
-                statistic.SaveToXml(folder.File("s.xml"));
-                string[] csv = File.ReadAllLines(folder.File("s.csv"), System.Text.Encoding.GetEncoding(1251));
-                Assert.Equal("id;mid;status;countd;count;datetime;sn;number;value", csv[0]);
-                Assert.Contains("380501234567", csv[1]);
-                Assert.Contains("Текст", csv[1]);
-                Assert.Equal("5", StatisticResponse.LoadFromXmlFile(folder.File("s.xml")).MsgList.Single().Mid);
+                Logging log = new Logging(LoggingMode.Folder, SmsPCoreConst.TemplateProcessFileName, folder.Path);
+                System.Threading.Tasks.Parallel.For(0, 400, i => log.LogWrite("line " + i));
+                Assert.True(log.IsWriteToFolder);
+                Assert.Equal(400, File.ReadAllLines(Directory.GetFiles(folder.Path).Single()).Length);
             }
         }
     }

@@ -75,6 +75,7 @@ namespace SmsPerformer.Tests
                 Assert.Equal(0, sms.MID);
                 Assert.Equal(SendMode.GSM, sms.SelectedSendMode);
                 Assert.Contains("Сообщите об ошибке: Неправильный логин или пароль", ModemStandIn.Log(folder));
+                Assert.Contains("Попытка отправки сообщения, ошибка GateWay Wrong Login Or Password", ModemStandIn.Log(folder));
                 Assert.Equal(new[] { "+380509990000: Gateway down Demo", "+380501234567: Привет Demo" }, modem.Sent());
 
                 core.SendSmsByGatewayAndModem = false;

@@ -18,7 +18,31 @@ namespace SmsPerformer.Tests
     /// </summary>
     public class MainFormTests
     {
-        private static MainForm Start(Action<SMSPerformerConfig> change)
+        /// <summary>
+        /// The main window, closed when disposed so that its timers stop even after a failed
+        /// assertion.
+        /// </summary>
+        private sealed class Window : IDisposable
+        {
+            public Window(MainForm form)
+            {
+                Form = form;
+                Form.Show();
+            }
+
+            public MainForm Form { get; private set; }
+
+            public void Dispose()
+            {
+                if (!Form.IsDisposed)
+                {
+                    Form.Close();
+                }
+                Form.Dispose();
+            }
+        }
+
+        private static Window Start(Action<SMSPerformerConfig> change)
         {
             SMSPerformerConfig config = new SMSPerformerConfig();
             config.COMPortNo = 5;
@@ -31,9 +55,7 @@ namespace SmsPerformer.Tests
             SMSPerformerConfig.SaveToXmlFile("SmsPerformer.cfg", config);
             SmsOperationsTests.WriteOptions("Data Source=127.0.0.1,1",
                 SmsOperationsTests.Command("PING", SmsOperationsTests.Action(Constants.WordText, "PONG")));
-            MainForm form = new MainForm();
-            form.Show();
-            return form;
+            return new Window(new MainForm());
         }
 
         private static T Field<T>(object owner, string name)
@@ -92,6 +114,11 @@ namespace SmsPerformer.Tests
             return texts;
         }
 
+        private static string Log(MainForm main)
+        {
+            return Field<TextBox>(main, "logTextBox").Text;
+        }
+
         private static void WaitFor(Func<bool> done)
         {
             Stopwatch watch = Stopwatch.StartNew();
@@ -110,17 +137,19 @@ namespace SmsPerformer.Tests
             {
                 File.WriteAllText("BlackList.txt", "+38067*");
                 modem.Receive("1", "+380501234567", "ping");
-                using (MainForm form = Start(config =>
+                using (Window window = Start(config =>
                 {
                     config.ReceiveSMS.Enabled = true;
                     config.ReceiveSMS.Storage = SmsPCoreConst.Sim;
                     config.ReceiveSMS.ScanInterval = 1;
                 }))
                 {
+                    MainForm form = window.Form;
                     Assert.Equal(1, form.Operations.Count);
                     Assert.True(form.PhonesBlackList.IsExistsInBlackList("+380671234567"));
                     Assert.Equal("+380509990000", form.ProgramConfig.Notifications[0].Number);
                     WaitFor(() => modem.Sent().Length > 0);
+                    File.Delete("SmsPerformer.cfg");
                     form.Close();
                 }
                 Assert.Equal(new[] { "+380501234567: PONG Demo" }, modem.Sent());
@@ -129,17 +158,57 @@ namespace SmsPerformer.Tests
         }
 
         [Fact]
-        public void MissingConfigurationIsLoggedAndTheWindowStaysUp()
+        public void BrokenConfigurationIsLoggedKeptAndLeavesSendingOff()
         {
             using (TempFolder folder = new TempFolder())
-            using (MainForm form = new MainForm())
             {
-                form.Show();
-                Assert.True(form.Visible);
-                Assert.Contains("Ошибка: файл конфигурации SmsPerformer.cfg не найден", Field<TextBox>(form, "logTextBox").Text);
-                Assert.Null(form.Operations);
-                form.Close();
-                Assert.False(File.Exists("SmsPerformer.cfg"));
+                File.WriteAllText("SmsPerformer.cfg", "broken");
+                EncodingChecks.ResourceStorage = null;
+                using (Window window = new Window(new MainForm()))
+                {
+                    MainForm form = window.Form;
+                    Assert.True(form.Visible);
+                    Assert.Contains("Ошибка: файл конфигурации SmsPerformer.cfg не найден", Log(form));
+                    Assert.Null(form.Operations);
+                    foreach (string item in new[] { "SendToolStripMenuItem", "UssdToolStripMenuItem", "EmulationToolStripMenuItem", "ConnectMenuItem" })
+                    {
+                        Assert.False(Field<ToolStripMenuItem>(form, item).Enabled, item);
+                    }
+                    string error = string.Empty;
+                    EncodingChecks.IsCorrectPhoneNumber("+3805", ref error);
+                    Assert.Contains("недостаточное количество", error);
+
+                    Answering(Field<ToolStripMenuItem>(form, "NotificationMenuItem").PerformClick, dialog =>
+                    {
+                        Field<ComboBox>(dialog, "notificationTypeComboBox").SelectedIndex = 0;
+                        Field<TextBox>(dialog, "phoneTextBox").Text = "+380508887766";
+                        Field<Button>(dialog, "OkButton1").PerformClick();
+                    });
+                    Assert.Single(form.ProgramConfig.Notifications);
+                }
+                Assert.Equal("broken", File.ReadAllText("SmsPerformer.cfg"));
+            }
+        }
+
+        [Fact]
+        public void FailedConnectLeavesThePortClosed()
+        {
+            using (TempFolder folder = new TempFolder())
+            using (ModemStandIn modem = new ModemStandIn(folder))
+            {
+                modem.Fail(true);
+                using (Window window = Start(config => config.ConnectOnStart = true))
+                {
+                    Assert.False(MainForm.MobileAdv.IsConnected);
+                    Assert.Contains("Ошибка подключения", Log(window.Form));
+                    Assert.DoesNotContain("AT+CGMI", Log(window.Form));
+
+                    modem.Fail(false);
+                    Field<ToolStripMenuItem>(window.Form, "ConnectMenuItem").PerformClick();
+                    Assert.True(MainForm.MobileAdv.IsConnected);
+                    Assert.Contains("Подключение успешно выполнено", Log(window.Form));
+                }
+                Assert.False(MainForm.MobileAdv.IsConnected);
             }
         }
 
@@ -148,8 +217,9 @@ namespace SmsPerformer.Tests
         {
             using (TempFolder folder = new TempFolder())
             using (ModemStandIn modem = new ModemStandIn(folder))
-            using (MainForm main = Start(config => { }))
+            using (Window window = Start(config => { }))
             {
+                MainForm main = window.Form;
                 Form form = Open(main, "SendToolStripMenuItem");
                 Field<RadioButton>(form, "numberRadioButton").Checked = true;
                 Field<TextBox>(form, "ReceiverNumberTextBox").Text = "+380501111111;+380502222222";
@@ -172,8 +242,9 @@ namespace SmsPerformer.Tests
         {
             using (TempFolder folder = new TempFolder())
             using (ModemStandIn modem = new ModemStandIn(folder))
-            using (MainForm main = Start(config => { }))
+            using (Window window = Start(config => { }))
             {
+                MainForm main = window.Form;
                 File.WriteAllLines("phones.txt", Enumerable.Range(10, 12).Select(i => "+3805011111" + i));
                 Form form = Open(main, "SendToolStripMenuItem");
                 Field<RadioButton>(form, "phonesFileNameRadioButton").Checked = true;
@@ -191,8 +262,9 @@ namespace SmsPerformer.Tests
         public void AddressBookAddsAGroupAndAContactThroughItsDialogs()
         {
             using (TempFolder folder = new TempFolder())
-            using (MainForm main = Start(config => config.COMPortNo = 9))
+            using (Window window = Start(config => config.COMPortNo = 9))
             {
+                MainForm main = window.Form;
                 Form book = Open(main, "AddressBookToolStripMenuItem");
                 Answering(Field<Button>(book, "addGroupButton").PerformClick, dialog =>
                 {
@@ -222,15 +294,16 @@ namespace SmsPerformer.Tests
         {
             using (TempFolder folder = new TempFolder())
             using (new ModemStandIn(folder))
-            using (MainForm main = Start(config => { }))
+            using (Window window = Start(config => { }))
             {
+                MainForm main = window.Form;
                 Form form = Open(main, "UssdToolStripMenuItem");
                 Field<TextBox>(form, "USSDRequestTextBox").Text = "111#";
                 Assert.Contains("запрещенные символы", Answering(Field<Button>(form, "SendButton").PerformClick).Single());
                 Field<TextBox>(form, "USSDRequestTextBox").Text = "*111#";
                 Field<Button>(form, "SendButton").PerformClick();
                 WaitFor(() => false.Equals(form.Visible));
-                Assert.Contains("USSD ответ на *111#: Balance: 123.45", Field<TextBox>(main, "logTextBox").Text);
+                Assert.Contains("USSD ответ на *111#: Balance: 123.45", Log(main));
                 main.Close();
             }
         }
@@ -240,8 +313,9 @@ namespace SmsPerformer.Tests
         {
             using (TempFolder folder = new TempFolder())
             using (ModemStandIn modem = new ModemStandIn(folder))
-            using (MainForm main = Start(config => { }))
+            using (Window window = Start(config => { }))
             {
+                MainForm main = window.Form;
                 Form form = Open(main, "EmulationToolStripMenuItem");
                 Field<TextBox>(form, "ReceiverNumberTextBox").Text = "+380501234567";
                 Field<TextBox>(form, "MessageTextBox").Text = "ping";
@@ -260,8 +334,9 @@ namespace SmsPerformer.Tests
         public void NotificationFormAddsANotificationToTheConfiguration()
         {
             using (TempFolder folder = new TempFolder())
-            using (MainForm main = Start(config => config.COMPortNo = 9))
+            using (Window window = Start(config => config.COMPortNo = 9))
             {
+                MainForm main = window.Form;
                 Answering(Field<ToolStripMenuItem>(main, "NotificationMenuItem").PerformClick, dialog =>
                 {
                     Field<ComboBox>(dialog, "notificationTypeComboBox").SelectedIndex = 0;
@@ -279,29 +354,42 @@ namespace SmsPerformer.Tests
             }
         }
 
+        /// <summary>
+        /// Without a licence, by modem: ten numbers of a file, the text transliterated; a file of
+        /// which nothing could be sent is kept.
+        /// </summary>
         [Fact]
-        public void OutBoxFilesAreSentAndRemoved()
+        public void OutBoxFilesAreSentUnderTheDemoRulesAndKeptWhileSendingFails()
         {
             using (TempFolder folder = new TempFolder())
             using (ModemStandIn modem = new ModemStandIn(folder))
             {
                 Directory.CreateDirectory("OutBox");
-                SmsXml message = new SmsXml { TextMessage = "Счёт", Transliterate = true, Encoding = GatewayEncoding.EncodingLat };
-                message.Phones.Add("+380501111111");
-                message.Phones.Add("+380502222222");
-                SmsXml.SaveToXmlFile(folder.File("OutBox/1.xml"), message);
-                using (MainForm main = Start(config =>
+                using (Window window = Start(config =>
                 {
+                    config.ConnectOnStart = true;
                     config.OutBoxOptions.Enabled = true;
                     config.OutBoxOptions.ScanInterval = 1;
                     config.OutBoxOptions.OutBoxFolder = "OutBox";
                 }))
                 {
-                    WaitFor(() => modem.Sent().Length == 2 && Directory.GetFiles("OutBox").Length == 0);
-                    main.Close();
+                    Assert.True(MainForm.MobileAdv.IsConnected);
+                    modem.Fail(true);
+                    SmsXml message = new SmsXml { TextMessage = "Счёт", Transliterate = false, Encoding = GatewayEncoding.EncodingCyr };
+                    message.Phones.AddRange(Enumerable.Range(10, 12).Select(i => "+3805011111" + i));
+                    SmsXml.SaveToXmlFile(folder.File("1.tmp"), message);
+                    File.Move(folder.File("1.tmp"), folder.File("OutBox/1.xml"));
+
+                    WaitFor(() => Log(window.Form).Contains("Ошибка OutBox/1.xml"));
+                    Assert.Contains("Ошибка OutBox/1.xml Отправленные сообщения: 0", Log(window.Form));
+                    Assert.True(File.Exists("OutBox/1.xml"));
+
+                    modem.Fail(false);
+                    WaitFor(() => modem.Sent().Length == 10 && !File.Exists("OutBox/1.xml"));
+                    Assert.Contains("Вы используете демо-версию", Log(window.Form));
                 }
-                Assert.Equal(new[] { "+380501111111: Schet Demo", "+380502222222: Schet Demo" }, modem.Sent());
-                Assert.Empty(Directory.GetFiles(folder.File("OutBox")));
+                Assert.Equal(Enumerable.Range(10, 10).Select(i => "+3805011111" + i + ": Schet Demo"), modem.Sent());
+                Assert.False(File.Exists(folder.File("OutBox/1.xml")));
             }
         }
     }

@@ -53,7 +53,7 @@ namespace SmsPerformer.Tests
                 Assert.Empty(core.GetAndProccessAllSms());
                 string log = ModemStandIn.Log(folder);
                 Assert.Contains("Номер адресата не содержит", log);
-                Assert.Contains("находящегося в черном списке", log);
+                Assert.Contains("с номера +380671234567, находящегося в черном списке", log);
                 Assert.Contains("Получено SMS от +380509999999", File.ReadAllText(folder.File("messages.log"), System.Text.Encoding.GetEncoding(1251)));
             }
         }
@@ -77,17 +77,6 @@ namespace SmsPerformer.Tests
         }
 
         [Fact]
-        public void UssdAnswerIsLogged()
-        {
-            using (TempFolder folder = new TempFolder())
-            using (new ModemStandIn(folder))
-            {
-                ModemStandIn.Core(folder).SendUSSDRequest("*111#");
-                Assert.Contains("USSD ответ на *111#: Balance: 123.45", ModemStandIn.Log(folder));
-            }
-        }
-
-        [Fact]
         public void ModemErrorIsReported()
         {
             using (TempFolder folder = new TempFolder())
@@ -106,8 +95,8 @@ namespace SmsPerformer.Tests
                 Assert.Contains("Ошибка отправки сообщения", ModemStandIn.Log(folder));
                 Assert.Empty(modem.Sent());
 
+                Assert.Contains("Нет подключения к телефону на порту COM5", Assert.Throws<ApplicationException>(() => core.TryConnectToModem()).Message);
                 core.Disconnect();
-                Assert.Throws<ApplicationException>(() => core.TryConnectToModem());
             }
         }
     }

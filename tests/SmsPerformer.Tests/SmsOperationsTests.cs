@@ -115,7 +115,7 @@ namespace SmsPerformer.Tests
                 Assert.True(operations.IsErrorAccrue);
                 Assert.Contains("sp_Missing", operations.ErrorMessage);
                 Assert.Equal("Error answer", sms.OutMessage);
-                Assert.Equal(SmsStatus.ProcessedWithoutAnswer, sms.ProcessStatus);
+                Assert.Equal(SmsStatus.Error, sms.ProcessStatus);
             }
         }
 

@@ -108,7 +108,7 @@ namespace SmsPerformer.Tests
         /// </summary>
         public string[] Sent()
         {
-            string[] files = Directory.Exists(Folder.File("sent")) ? Directory.GetFiles(Folder.File("sent")) : new string[0];
+            string[] files = Directory.Exists(Folder.File("sent")) ? Directory.GetFiles(Folder.File("sent"), "*.txt") : new string[0];
             Array.Sort(files);
             return Array.ConvertAll(files, f =>
             {

@@ -152,16 +152,16 @@ namespace DBPlugin
 				message.ErrorMessage += excp.Message;
                 ErrorMessagePrivate = excp.Message;
                 IsErrorOccuredPrivate = true;
-				// The error action runs only after the first failure is recorded. If it also
-				// fails, the status becomes Error and ErrorMessage holds both texts, joined
-				// without a separator.
+				// The error action runs only after the first failure is recorded, and its answer
+				// is sent with the status Error. If it also fails, the status is Error as well and
+				// ErrorMessage holds both texts, joined without a separator.
 				try
 				{
 					if (PluginOpts.ErrorAction == null)
 						throw new Exception(ErrorErrorActionNotFound);
 					message.InMessageCommand = ErrorAnswerText;
 					ActionAnswerMessage(message, PluginOpts.ErrorAction, false);
-					message.ProcessStatus = SmsStatus.ProcessedWithoutAnswer;
+					message.ProcessStatus = SmsStatus.Error;
 					Result = message.ProcessStatus;
 				}
 				catch (Exception fexcp)

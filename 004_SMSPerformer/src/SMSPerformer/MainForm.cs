@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Threading;
 using System.Windows.Forms;
@@ -30,6 +31,10 @@ namespace SMSPerformer
         private System.Threading.Timer ReceiveTimer;
 
         private System.Threading.Timer OutBoxTimer;
+
+        private readonly List<object> TickLocks = new List<object>();
+
+        private volatile bool TimersStopped;
 
         public static bool UssdFormShowing { get; set; }
 
@@ -107,7 +112,10 @@ namespace SMSPerformer
                 return;
             }
 
+            MobileAdv.SetOnUsingResources(Captions);
+            EncodingChecks.ResourceStorage = Captions;
             SetLanguageText();
+            SendToolStripMenuItem.Enabled = UssdToolStripMenuItem.Enabled = EmulationToolStripMenuItem.Enabled = ConnectMenuItem.Enabled = IsConfigLoaded;
             if (!IsConfigLoaded)
             {
                 CurrentLogWrite(string.Format(Captions.ResGetString("errorConfigFile"), SmsPCoreConstLocal.ConfigFile) + " (" + configError + ")");
@@ -154,8 +162,6 @@ namespace SMSPerformer
 
         private void StartCore()
         {
-            MobileAdv.SetOnUsingResources(Captions);
-            EncodingChecks.ResourceStorage = Captions;
             MobileAdv.PortName = SmsPCoreConst.WordCom + ProgramConfig.COMPortNo;
             MobileAdv.PortSpeed = ProgramConfig.COMPortSpeed;
             MobileAdv.SendSmsBy = ProgramConfig.SendSMS.SendMode;
@@ -200,7 +206,10 @@ namespace SMSPerformer
             if (ProgramConfig.ConnectOnStart)
             {
                 ConnectMenuItem_Click(this, EventArgs.Empty);
-                MobileAdv.GetModemInfo();
+                if (MobileAdv.IsConnected)
+                {
+                    MobileAdv.GetModemInfo();
+                }
             }
         }
 
@@ -225,7 +234,7 @@ namespace SMSPerformer
 
         /// <summary>
         /// Runs the job every given number of seconds off the UI thread; a run still going skips
-        /// the next tick.
+        /// the next tick, and none runs once the timers are stopped.
         /// </summary>
         private System.Threading.Timer StartTimer(int seconds, string intervalErrorKey, Action job)
         {
@@ -236,13 +245,17 @@ namespace SMSPerformer
             }
 
             object busy = new object();
+            TickLocks.Add(busy);
             return new System.Threading.Timer(state =>
             {
                 if (Monitor.TryEnter(busy))
                 {
                     try
                     {
-                        job();
+                        if (!TimersStopped)
+                        {
+                            job();
+                        }
                     }
                     catch (Exception ex)
                     {
@@ -257,7 +270,8 @@ namespace SMSPerformer
         }
 
         /// <summary>
-        /// Sends each message file of the out-box folder and removes it.
+        /// Sends each message file of the out-box folder and removes it; a file of which nothing was
+        /// sent is kept for the next scan. Without a licence the send form's rules apply.
         /// </summary>
         private void SendOutBox()
         {
@@ -266,11 +280,18 @@ namespace SMSPerformer
                 try
                 {
                     SmsXml smsXml = SmsXml.LoadFromXmlFile(file);
-                    string text = smsXml.Transliterate ? EncodingChecks.TrasliterateSMS(smsXml.TextMessage) : smsXml.TextMessage;
-                    SMSEncoding encoding = smsXml.Encoding == GatewayEncoding.EncodingCyr ? SMSEncoding.UCS2
-                        : smsXml.Encoding == GatewayEncoding.EncodingLat ? SMSEncoding.Encoding7Bit
+                    bool licensed = Verify.Check();
+                    string text = smsXml.Transliterate || !licensed ? EncodingChecks.TrasliterateSMS(smsXml.TextMessage) : smsXml.TextMessage;
+                    SMSEncoding encoding = licensed && smsXml.Encoding == GatewayEncoding.EncodingCyr ? SMSEncoding.UCS2
+                        : licensed && smsXml.Encoding == GatewayEncoding.EncodingLat ? SMSEncoding.Encoding7Bit
                         : EncodingChecks.GetMessageEncoding(text);
-                    foreach (string phone in smsXml.Phones)
+                    List<string> phones = smsXml.Phones;
+                    if (!licensed && IsSendByModem && phones.Count >= SendSMSForm.LeftSmsToSend)
+                    {
+                        phones = phones.GetRange(0, SendSMSForm.LeftSmsToSend);
+                        CurrentLogWrite(Captions.ResGetString("DemoMessage10"));
+                    }
+                    foreach (string phone in phones)
                     {
                         Sms sms = new Sms(phone, DateTime.Now, text, encoding);
                         sms.OutMessage = text;
@@ -279,7 +300,10 @@ namespace SMSPerformer
                         sms.SmsId = MobileAdv.SmsId;
                         MobileAdv.AddSmsToQueue(sms);
                     }
-                    MobileAdv.SendingManySms();
+                    if (MobileAdv.SendingManySms() == 0)
+                    {
+                        throw new ApplicationException(string.Format(Captions.ResGetString("sentMessages"), 0));
+                    }
                     File.Delete(file);
                     CurrentLogWrite(string.Format(Captions.ResGetString("fileProcessed"), file));
                 }
@@ -371,6 +395,7 @@ namespace SMSPerformer
             }
             catch (Exception ex)
             {
+                MobileAdv.Disconnect();
                 CurrentLogWrite(string.Format(Captions.ResGetString("AnyError"), ex.Message));
                 CurrentLogWrite(Captions.ResGetString("TryConnectCompleteFailed"));
             }
@@ -393,7 +418,10 @@ namespace SMSPerformer
                     notify.Number = form.phoneTextBox.Text;
                     notify.SMSText = form.messageTextBox.Text;
                     ProgramConfig.Notifications.Add(notify);
-                    SMSPerformerConfig.SaveToXmlFile(SmsPCoreConstLocal.ConfigFile, ProgramConfig);
+                    if (IsConfigLoaded)
+                    {
+                        SMSPerformerConfig.SaveToXmlFile(SmsPCoreConstLocal.ConfigFile, ProgramConfig);
+                    }
                 }
             }
         }
@@ -405,6 +433,14 @@ namespace SMSPerformer
 
         private void MainForm_FormClosing(object sender, FormClosingEventArgs e)
         {
+            // A tick that is running ends before the window, whose log it writes to, is gone.
+            TimersStopped = true;
+            foreach (object busy in TickLocks)
+            {
+                lock (busy)
+                {
+                }
+            }
             if (ReceiveTimer != null)
             {
                 ReceiveTimer.Dispose();

@@ -21,7 +21,7 @@ namespace SMSPerformer
         /// Unlicensed sends through the modem stop after this many valid numbers from a phone-list
         /// file.
         /// </summary>
-        private const int LeftSmsToSend = 10;
+        internal const int LeftSmsToSend = 10;
         /// <summary>
         /// Characters per single part: 160 for the 7-bit alphabet, 140 for 8-bit data and 70 for
         /// UCS2. Once a text needs more than one part, the 8-bit and UCS2 limits drop to the *Many

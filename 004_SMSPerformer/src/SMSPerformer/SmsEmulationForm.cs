@@ -444,8 +444,8 @@ namespace SMSPerformer
 						ParentMainForm.Operations.AnswerMessageFull(msg);
 
 
-						// A blacklist status returned from processing is reported as processed
-						// without an answer, so it falls into the branch below.
+						// A message that no plug-in answered (still Waiting) is reported as
+						// processed without an answer, so it falls into the branch below.
 						msg.ProcessStatus =
 							(msg.ProcessStatus == SmsStatus.Waiting) ? SmsStatus.ProcessedWithoutAnswer : msg.ProcessStatus;
 						if (msg.ProcessStatus == SmsStatus.ProcessedWithoutAnswer) {
@@ -481,7 +481,7 @@ namespace SMSPerformer
 						CurrentLogWrite(string.Format(Captions.ResGetString("AnyError"), ex.Message));
 					}
 				} else {
-					CurrentLogWrite(Captions.ResGetString("IgnoredFindInBlackList"), StatisticType.BlackListed);
+					CurrentLogWrite(string.Format(Captions.ResGetString("IgnoredFindInBlackList"), msg.SmsPhoneNumber), StatisticType.BlackListed);
 				}
 			} else {
 
