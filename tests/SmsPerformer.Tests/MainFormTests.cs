@@ -233,7 +233,6 @@ namespace SmsPerformer.Tests
                 Assert.Contains("недостаточное количество", shown.Single());
                 Assert.Equal(2, modem.Sent().Length);
                 form.Close();
-                main.Close();
             }
         }
 
@@ -254,7 +253,6 @@ namespace SmsPerformer.Tests
                 Assert.Equal(10, modem.Sent().Length);
                 Assert.Equal("+380501111119: hello Demo", modem.Sent()[9]);
                 form.Close();
-                main.Close();
             }
         }
 
@@ -304,7 +302,6 @@ namespace SmsPerformer.Tests
                 Field<Button>(form, "SendButton").PerformClick();
                 WaitFor(() => false.Equals(form.Visible));
                 Assert.Contains("USSD ответ на *111#: Balance: 123.45", Log(main));
-                main.Close();
             }
         }
 
@@ -326,7 +323,6 @@ namespace SmsPerformer.Tests
                 Assert.Equal(new[] { "Отправленные сообщения: 1" }, Answering(Field<Button>(form, "SendButton").PerformClick));
                 Assert.Equal(new[] { "+380501234567: PONG Demo" }, modem.Sent());
                 form.Close();
-                main.Close();
             }
         }
 
