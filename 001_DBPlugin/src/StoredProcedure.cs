@@ -280,9 +280,8 @@ public class StoredProcedure
             {
                 case SqlDbType.Decimal:
                 case SqlDbType.Int:
-                    // Decimal parameters are unboxed as int too, so a decimal value here throws
-                    // InvalidCastException.
-                    if ((int)p.Value == intNullValue)
+                    // Converted to decimal, which holds both an int and a decimal value exactly.
+                    if (Convert.ToDecimal(p.Value) == intNullValue)
                     {
                         p.Value = DBNull.Value;
                     }
@@ -465,8 +464,10 @@ public class StoredProcedure
 
     private void DeriveParameters(string p_sNewName)
     {
-        // Only the outer brackets are stripped. Example: "[dbo].[sp_X]" becomes "dbo].[sp_X".
-        p_sNewName = p_sNewName.TrimStart('[').TrimEnd(']');
+        // A schema-qualified name is looked up by its schema and name, each without brackets.
+        // Example: "[dbo].[sp_X]" becomes the schema "dbo" and the name "sp_X".
+        string[] nameParts = p_sNewName.Split('.');
+        p_sNewName = nameParts[nameParts.Length - 1].TrimStart('[').TrimEnd(']');
 
         SqlCommand objCommandBuilder;
         if (Transaction == null)
@@ -477,13 +478,16 @@ public class StoredProcedure
         objCommandBuilder.CommandType = CommandType.StoredProcedure;
         objCommandBuilder.Parameters.Add(new SqlParameter("@procedure_name", SqlDbType.NVarChar, 255));
         objCommandBuilder.Parameters[0].Value = p_sNewName;
+        if (nameParts.Length > 1)
+            objCommandBuilder.Parameters.Add(new SqlParameter("@procedure_schema", SqlDbType.NVarChar, 255)).Value = nameParts[nameParts.Length - 2].TrimStart('[').TrimEnd(']');
 
         ArrayList alNewParameters = new ArrayList();
 
         OpenConnection();
-        SqlDataReader objReader = objCommandBuilder.ExecuteReader();
+        SqlDataReader objReader = null;
         try
         {
+            objReader = objCommandBuilder.ExecuteReader();
             while (objReader.Read())
             {
                 // The indexer reuses parameters that already have values and adds any the
@@ -509,7 +513,8 @@ public class StoredProcedure
         }
         finally
         {
-            objReader.Close();
+            if (objReader != null)
+                objReader.Close();
             if (Transaction == null)
             {
                 if (Connection.State != ConnectionState.Closed)

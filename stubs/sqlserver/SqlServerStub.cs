@@ -185,11 +185,14 @@ namespace SqlServerStub
                 p[name] = Value(r);
             }
 
+            // The procedure lives in the schema dbo, so "[dbo].[sp_DbTest]" names it too.
+            string procName = proc.Replace("[", "").Replace("]", "");
             if (proc.Equals("sp_procedure_params_rowset", StringComparison.OrdinalIgnoreCase))
             {
-                ParamsRowset(w, "sp_DbTest".Equals(Get(p, "@procedure_name"), StringComparison.OrdinalIgnoreCase));
+                ParamsRowset(w, "sp_DbTest".Equals(Get(p, "@procedure_name"), StringComparison.OrdinalIgnoreCase)
+                    && (Get(p, "@procedure_schema") == "" || Get(p, "@procedure_schema").Equals("dbo", StringComparison.OrdinalIgnoreCase)));
             }
-            else if (proc.Equals("sp_DbTest", StringComparison.OrdinalIgnoreCase))
+            else if (procName.Equals("sp_DbTest", StringComparison.OrdinalIgnoreCase) || procName.Equals("dbo.sp_DbTest", StringComparison.OrdinalIgnoreCase))
             {
                 RunDbTest(w, p);
             }

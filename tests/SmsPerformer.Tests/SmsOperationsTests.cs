@@ -65,7 +65,8 @@ namespace SmsPerformer.Tests
                     Command("PING", Action(Constants.WordText, "PONG")),
                     Command("HELP", Action(Constants.WordFile, folder.File("help.txt")), "?"),
                     Command("STOP", Action(Constants.WordNone, null)),
-                    Command("BAL*", Action(Constants.WordText, "Balance")));
+                    Command("BAL*", Action(Constants.WordText, "Balance")),
+                    Command("*ZAP*", Action(Constants.WordText, "Zap")));
 
                 Sms sms = Answer(operations, "  ping  me");
                 Assert.Equal("ping", sms.InMessageCommand);
@@ -75,6 +76,7 @@ namespace SmsPerformer.Tests
 
                 Assert.Equal("Help text", Answer(operations, "? please").OutMessage);
                 Assert.Equal("Balance", Answer(operations, "balance").OutMessage);
+                Assert.Equal("Zap", Answer(operations, "zap").OutMessage);
 
                 sms = Answer(operations, "STOP");
                 Assert.Equal(string.Empty, sms.OutMessage);
@@ -92,6 +94,9 @@ namespace SmsPerformer.Tests
                 Assert.Equal("Default answer", sms.OutMessage);
                 Assert.Equal(MessageProcess.Default, sms.ProcessType);
                 Assert.Equal(SmsStatus.Processed, sms.ProcessStatus);
+
+                sms = new Sms("+380501234567", System.DateTime.Now, "hello there") { ProcessType = MessageProcess.Default };
+                Assert.Equal(SmsStatus.Processed, PluginManager.LoadPlugin(PluginFile, true)[0].ProcessSMS(sms));
             }
         }
 
@@ -103,19 +108,28 @@ namespace SmsPerformer.Tests
             {
                 SmsOperations operations = Load(server.ConnectionString,
                     Command("DBTEST", Action(Constants.WordStoredProcedure, "sp_DbTest")),
-                    Command("BAD", Action(Constants.WordStoredProcedure, "sp_Missing")));
+                    Command("BAD", Action(Constants.WordStoredProcedure, "sp_Missing")),
+                    Command("SCHEMA", Action(Constants.WordStoredProcedure, "[dbo].[sp_DbTest]")));
 
                 Sms sms = Answer(operations, "dbtest how are you");
                 Assert.Equal("DBTEST answer for +380501234567: how are you", sms.OutMessage);
                 Assert.Equal("DBTEST", sms.InMessageCommand);
                 Assert.Equal(SmsStatus.Processed, sms.ProcessStatus);
                 Assert.False(operations.IsErrorAccrue);
+                Assert.Equal("SCHEMA answer for +380501234567: x", Answer(operations, "schema x").OutMessage);
 
                 sms = Answer(operations, "BAD 1");
                 Assert.True(operations.IsErrorAccrue);
                 Assert.Contains("sp_Missing", operations.ErrorMessage);
                 Assert.Equal("Error answer", sms.OutMessage);
                 Assert.Equal(SmsStatus.Error, sms.ProcessStatus);
+
+                StoredProcedure.ConnectionString = server.ConnectionString;
+                StoredProcedure procedure = new StoredProcedure("sp_DbTest");
+                procedure["@Amount"].SqlDbType = System.Data.SqlDbType.Decimal;
+                procedure["@Amount"].Value = 0m;
+                procedure.CheckNull();
+                Assert.Equal(System.DBNull.Value, procedure["@Amount"].Value);
             }
         }
 

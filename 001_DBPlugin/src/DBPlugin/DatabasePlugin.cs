@@ -142,6 +142,7 @@ namespace DBPlugin
 						throw new Exception(ErrorDefaultActionNotFound);
 					message.InMessageCommand = DefualtAnswerText;
 					ActionAnswerMessage(message, PluginOpts.DefaultAction, false);
+					Result = message.ProcessStatus;
 				}
 
                 _debugLog.WriteToLog(String.Format(" - process was successfull."));
@@ -188,11 +189,12 @@ namespace DBPlugin
 				incomeCommand = incomeCommand.Trim();
 				registredCommand = registredCommand.Trim();
 
-				// The length test lets a pattern be at most one character longer than the incoming
-				// command, since "*" itself matches nothing. Example: "AB*" (3) accepts "AB" (2).
+				// The length test lets a pattern be longer than the incoming command by its
+				// asterisks, since "*" itself matches nothing. Example: "AB*" (3) accepts "AB" (2),
+				// "*AB*" (4) accepts "AB" (2).
 				// A pattern containing "#*#" skips the wildcard logic and can match only by the
 				// exact comparison below.
-				if (registredCommand.Contains("*") & !registredCommand.Contains("#*#") & incomeCommand.Length + 1 >= registredCommand.Length)
+				if (registredCommand.Contains("*") & !registredCommand.Contains("#*#") & incomeCommand.Length >= registredCommand.Replace("*", string.Empty).Length)
 				{
 					// Если есть звёздочки и сразу не определилась строка с шаблоном
 					int iFirstAster = registredCommand.IndexOf('*');
@@ -233,9 +235,7 @@ namespace DBPlugin
 						// Если звёздочка в сериняне, тогда сравниваем начала строк
 						// Зарегистрированная команда должна быть короче входящей
 						string mask_str = registredCommand.Substring(0, iFirstAster);
-						// Throws when the incoming command is shorter than the prefix. The length
-						// check above still allows this when the pattern has more than one
-						// character after the "*".
+						// The length test above keeps the incoming command at least as long as the prefix.
 						string input_str = incomeCommand.Substring(0, iFirstAster);
 						if (input_str.ToUpper().Equals(mask_str.ToUpper()))
 						{

@@ -83,7 +83,7 @@ namespace DatabasePlugin
 
         /// <summary>
         /// A DBNull field becomes a default picked by the CLR type name: blank text,
-        /// DateTime.MinValue, false, or a boxed int 0 for any other type.
+        /// DateTime.MinValue, false, Guid.Empty, or a boxed int 0 for any other type.
         /// </summary>
         public object GetValueByType(string name, Type type)
         {
@@ -102,6 +102,10 @@ namespace DatabasePlugin
                     case "Boolean":
                         {
                             return false;
+                        }
+                    case "Guid":
+                        {
+                            return Guid.Empty;
                         }
                     default:
                         {
