@@ -224,8 +224,10 @@ namespace SmsPerformer.Tests
                 Field<RadioButton>(form, "numberRadioButton").Checked = true;
                 Field<TextBox>(form, "ReceiverNumberTextBox").Text = "+380501111111;+380502222222";
                 Field<TextBox>(form, "MessageTextBox").Text = "Привет";
+                form.BeginInvoke(new Action(form.Close));
                 List<string> shown = Answering(Field<Button>(form, "SendButton").PerformClick);
                 Assert.Equal(new[] { "Отправленные сообщения: 2" }, shown);
+                Assert.Same(form, Open(main, "SendToolStripMenuItem"));
                 Assert.Equal(new[] { "+380501111111: Privet Demo", "+380502222222: Privet Demo" }, modem.Sent());
 
                 Field<TextBox>(form, "ReceiverNumberTextBox").Text = "+380503333333;+38050";
@@ -263,13 +265,16 @@ namespace SmsPerformer.Tests
             using (Window window = Start(config => config.COMPortNo = 9))
             {
                 MainForm main = window.Form;
+                File.WriteAllText("Contacts.xml", "<ContactList><ContactGroup Name=\"default\"><Contact Phone=\"+380501234567\"/>");
+                Assert.Contains("Сообщите об ошибке", Answering(Field<ToolStripMenuItem>(main, "AddressBookToolStripMenuItem").PerformClick).Single());
+                File.WriteAllText("Contacts.xml", "<ContactList><ContactGroup Name=\"default\"/><ContactGroup Name=\"Друзья\"/></ContactList>");
                 Form book = Open(main, "AddressBookToolStripMenuItem");
                 Answering(Field<Button>(book, "addGroupButton").PerformClick, dialog =>
                 {
                     Field<TextBox>(dialog, "groupNameTextBox").Text = "Друзья";
                     Field<Button>(dialog, "okButton").PerformClick();
                 });
-                Field<DataGridView>(book, "groupsDataGridView").CurrentCell = Field<DataGridView>(book, "groupsDataGridView").Rows[0].Cells[0];
+                Field<DataGridView>(book, "groupsDataGridView").CurrentCell = Field<DataGridView>(book, "groupsDataGridView").Rows[2].Cells[0];
                 List<string> shown = Answering(Field<Button>(book, "addContactButton").PerformClick, dialog =>
                 {
                     Field<TextBox>(dialog, "nameTextBox").Text = "Иван";
@@ -281,9 +286,9 @@ namespace SmsPerformer.Tests
 
                 Assert.Contains("недостаточное количество", shown.Single());
                 AddressBook saved = AddressBook.LoadFromXmlFile("Contacts.xml");
-                Assert.Equal(new[] { SmsPCoreConst.DefualtGroupName, "Друзья" }, saved.ContactList.Select(g => g.Name).ToArray());
-                Assert.Equal("+380501234567", saved.ContactList[0].Contacts.Single().Phone);
-                Assert.Equal("Иван", saved.ContactList[0].Contacts.Single().Name);
+                Assert.Equal(new[] { SmsPCoreConst.DefualtGroupName, "Друзья", "Друзья" }, saved.ContactList.Select(g => g.Name).ToArray());
+                Assert.Equal("+380501234567", saved.ContactList[2].Contacts.Single().Phone);
+                Assert.Equal("Иван", saved.ContactList[2].Contacts.Single().Name);
             }
         }
 
@@ -306,7 +311,7 @@ namespace SmsPerformer.Tests
         }
 
         [Fact]
-        public void EmulationFormShowsThePluginAnswerAndSendsIt()
+        public void EmulationFormShowsThePluginAnswerAndSendsTheTypedText()
         {
             using (TempFolder folder = new TempFolder())
             using (ModemStandIn modem = new ModemStandIn(folder))
@@ -315,13 +320,16 @@ namespace SmsPerformer.Tests
                 MainForm main = window.Form;
                 Form form = Open(main, "EmulationToolStripMenuItem");
                 Field<TextBox>(form, "ReceiverNumberTextBox").Text = "+380501234567";
+                Field<TextBox>(form, "MessageTextBox").Text = "hello";
+                Assert.Equal(new[] { "Отправленные сообщения: 1" }, Answering(Field<Button>(form, "SendButton").PerformClick));
                 Field<TextBox>(form, "MessageTextBox").Text = "ping";
                 Field<Button>(form, "processButton").PerformClick();
                 WaitFor(() => Field<TextBox>(form, "localResultTextBox").Text.Contains("PONG"));
                 Assert.Contains("PONG", Field<TextBox>(form, "localResultTextBox").Text);
 
+                Field<TextBox>(form, "MessageTextBox").Text = "Привет";
                 Assert.Equal(new[] { "Отправленные сообщения: 1" }, Answering(Field<Button>(form, "SendButton").PerformClick));
-                Assert.Equal(new[] { "+380501234567: PONG Demo" }, modem.Sent());
+                Assert.Equal(new[] { "+380501234567: hello Demo", "+380501234567: Privet Demo" }, modem.Sent());
                 form.Close();
             }
         }

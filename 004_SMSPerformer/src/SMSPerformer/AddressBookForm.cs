@@ -79,12 +79,13 @@ namespace SMSPerformer
 
             }
 
-            catch (Exception)
+            catch (System.IO.FileNotFoundException)
 
             {
 
-                // Any load failure, including a missing or unreadable file, starts an empty book
-                // instead of stopping the form. Nothing is written back until the first save.
+                // Only a missing file starts an empty book. Any other load failure stops the form,
+                // so that the book is not saved over a file that could not be read. Nothing is
+                // written back until the first save.
                 GlobalAddressBook = new AddressBook();
 
                 // The book always gets at least one group here. Row 0 of the group grid is treated
@@ -625,9 +626,9 @@ namespace SMSPerformer
 
             {
 
-                // The index is looked up by the group name shown in the first selected cell, not
-                // by row position. Group names therefore act as the lookup key.
-                result = GlobalAddressBook.IndexOfGroup(selectedCells[0].Value.ToString());
+                // The grid is bound to the group list, so the row of the first selected cell is
+                // the group's index, also when two groups share a name.
+                result = selectedCells[0].RowIndex;
 
             }
 
@@ -757,6 +758,15 @@ namespace SMSPerformer
         {
 
             int index = GetSelectedGroupIndex();
+
+            // -1 means no group is selected, and nothing is deleted.
+            if (index == -1)
+
+            {
+
+                return;
+
+            }
 
             var result = MessageBox.Show(
 
@@ -1057,7 +1067,7 @@ namespace SMSPerformer
         {
 
             // Row 0 is the fixed first group, so its edit and delete buttons are disabled. A
-            // header click (-1) enables them.
+            // header click (-1) leaves them as they are, as it leaves the selection.
             if (e.RowIndex == 0)
 
             {
@@ -1068,7 +1078,7 @@ namespace SMSPerformer
 
             }
 
-            else
+            else if (e.RowIndex > 0)
 
             {
 

@@ -377,7 +377,14 @@ namespace SMSPerformer
 
         private void AddressBookToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            new AddressBookForm(Captions).Show(this);
+            try
+            {
+                new AddressBookForm(Captions).Show(this);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(string.Format(Captions.ResGetString("AnyError"), ex.Message));
+            }
         }
 
         private void EmulationToolStripMenuItem_Click(object sender, EventArgs e)

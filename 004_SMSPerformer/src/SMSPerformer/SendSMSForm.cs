@@ -34,7 +34,8 @@ namespace SMSPerformer
         private const int MaxUTF16Many = 65;
         /// <summary>
         /// The message text with every Environment.NewLine turned into "\n", so a CR LF pair counts
-        /// as one character. It stays null until MessageLengthChanged first runs.
+        /// as one character, and transliterated while transliteration is on. It stays null until
+        /// MessageLengthChanged first runs.
         /// </summary>
         private string messageTextCor;
         private bool SpliterEnabled = true;
@@ -364,7 +365,8 @@ namespace SMSPerformer
             {
                MessageBox.Show(string.Format(Captions.ResGetString("AnyError"), ex.Message));
             }
-            MainForm.SendSmsFormShowing = false;
+            // A refused close leaves the form open, so the main form still counts it as shown.
+            MainForm.SendSmsFormShowing = e.Cancel;
          }
 
         private void EncodingUCS2Set()
@@ -421,6 +423,8 @@ namespace SMSPerformer
             }
             else
             {
+                // Counted as it is sent.
+                this.messageTextCor = EncodingChecks.TrasliterateSMS(this.messageTextCor);
                 if (this._isAutomaticEncoding )
                 {
                     if (Verify.Check())

@@ -230,6 +230,12 @@ namespace SMSPerformer
 					smsMessage = EncodingChecks.TrasliterateSMS(smsMessage);
 				}
 
+				// The typed text is sent, not the last processed message.
+				msg = new Sms(ReceiverNumberTextBox.Text, DateTime.Now, smsMessage, UserSmsEncoding);
+				msg.CurrentGatewayOptions = MainForm.MobileAdv.DefualtGateWayOptions;
+				msg.OutMessage = smsMessage;
+				(MainForm.MobileAdv.SmsId)++;
+				msg.SmsId = MainForm.MobileAdv.SmsId;
 				WriteSmsToLog(msg, WriteSmsType.Generated);
 				MainForm.CurrentLogWrite(string.Format(
 					Captions.ResGetString("GeneretedMessageUser"),
@@ -328,6 +334,8 @@ namespace SMSPerformer
 					break;
 				}
 			} else {
+				// Counted as it is sent.
+				messageTextCor = EncodingChecks.TrasliterateSMS(messageTextCor);
 				//check for verify option for not translitarate messages
 				if (Verify.Check()) {
 					// With transliteration on, the raw text length alone decides between 8-bit and

@@ -78,8 +78,14 @@ namespace SmsPSender
             // FileMode.Open requires the file to exist; a missing file throws before anything is
             // read.
             FileStream fs = new FileStream(fileName, FileMode.Open);
-            addressBook = (AddressBook)sl.Deserialize(fs);
-            fs.Close();
+            try
+            {
+                addressBook = (AddressBook)sl.Deserialize(fs);
+            }
+            finally
+            {
+                fs.Close();
+            }
             return addressBook;
         }
 

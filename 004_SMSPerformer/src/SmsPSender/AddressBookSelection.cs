@@ -93,8 +93,14 @@ namespace SmsPSender
             AddressBook addressBook = new AddressBook();
             XmlSerializer sl = new XmlSerializer(typeof(AddressBook));
             FileStream fs = new FileStream(fileName, FileMode.Open);
-            addressBook = (AddressBook)sl.Deserialize(fs);
-            fs.Close();
+            try
+            {
+                addressBook = (AddressBook)sl.Deserialize(fs);
+            }
+            finally
+            {
+                fs.Close();
+            }
             return addressBook;
         }
 

@@ -34,12 +34,15 @@ namespace SMSPerformer.Classes {
 				key.SetValue("IsMaximized", true);
 			}
 			else {
-				key.SetValue("Height", FormPosition.Height);
-				key.SetValue("Width", FormPosition.Width);
-				key.SetValue("Left", FormPosition.Left);
-				key.SetValue("Top", FormPosition.Top);
+				// A minimized window reports off-screen bounds, so its normal bounds are saved.
+				System.Drawing.Rectangle bounds = FormPosition.WindowState == FormWindowState.Minimized ? FormPosition.RestoreBounds : FormPosition.Bounds;
+				key.SetValue("Height", bounds.Height);
+				key.SetValue("Width", bounds.Width);
+				key.SetValue("Left", bounds.Left);
+				key.SetValue("Top", bounds.Top);
 				key.SetValue("IsMaximized", false);
 			}
+			key.Close();
 		}
 
 		/// <summary>
@@ -49,6 +52,7 @@ namespace SMSPerformer.Classes {
 			RegistryKey key;
 
 			key = Registry.CurrentUser.OpenSubKey(RegPath + FormPosition.Name);
+			using (key)
 			if (key != null) {
 
 

@@ -36,6 +36,7 @@ namespace SMSPerformer.Classes {
 			key.SetValue("UsingAddressBook", UsingAddressBook);
 			key.SetValue("UsingChooseFile", UsingChooseFile);
 			key.SetValue("UsingNumberList", UsingNumberList);
+			key.Close();
 		}
 
 		/// <summary>
@@ -51,6 +52,7 @@ namespace SMSPerformer.Classes {
 			// When the key is missing, the splitter distance and page flags are left as they are,
 			// not reset to the defaults below.
 			key = Registry.CurrentUser.OpenSubKey(RegPath + FormPosition.Name);
+			using (key)
 			if (key != null) {
 				// Read form layout informations
 				if (key.GetValue("SplitDistance") != null) {

@@ -30,6 +30,7 @@ namespace SMSPerformer.Classes {
 			// subkeys.
 			key = Registry.CurrentUser.CreateSubKey(RegPath + "Current");
 			key.SetValue("LogToScreen", LogToScreen);
+			key.Close();
 
 			// The form geometry is saved through the shared FormOptions reference, which is
 			// replaced by this assignment.
@@ -44,6 +45,7 @@ namespace SMSPerformer.Classes {
 			RegistryKey key;
 
 			key = Registry.CurrentUser.OpenSubKey(RegPath + "Current");
+			using (key)
 			if (key != null) {
 				// Read logging informations
 			    var logtoscreen = key.GetValue("LogToScreen");
