@@ -21,10 +21,8 @@ namespace SmsP_Engine
                 {
                     object instance = Activator.CreateInstance(type);
                     var processor = (IMessageProcessor)instance;
-                    // Added before Initialize, so an instance whose Initialize throws stays in the
-                    // returned list.
-                    result.Add(processor);
                     processor.Initialize(SmsPCoreConst.ExctractPath(path)); // инициализация параметров плагина
+                    result.Add(processor);
                 }
                 catch (Exception ex)
                 {

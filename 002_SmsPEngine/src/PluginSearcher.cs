@@ -24,7 +24,14 @@ namespace SmsP_Engine
             acceptedTypes.Clear();
             foreach (string file in Directory.GetFiles(path, "*.dll"))
             {
-                LoadType(file);
+                try
+                {
+                    LoadType(file);
+                }
+                catch (BadImageFormatException)
+                {
+                    // Not a .NET assembly, such as a native dll beside the plugins.
+                }
             }
 
             return acceptedTypes;
@@ -32,16 +39,17 @@ namespace SmsP_Engine
 
         public List<Type> LoadType(string filename)
         {
-            // LoadFile throws on a file that is not a .NET assembly, and the exception leaves
-            // GetTypes partway through.
-            Assembly a = Assembly.LoadFile(filename);
+            // LoadFile takes only an absolute path, and throws on a file that is not a .NET
+            // assembly; GetTypes skips such a file.
+            Assembly a = Assembly.LoadFile(Path.GetFullPath(filename));
             foreach (Type type in a.GetTypes())
             {
                 foreach (Type inter in type.GetInterfaces())
                 {
                     // Only a direct match of the IMessageProcessor type counts, so an interface
-                    // from another loaded copy of the assembly does not match.
-                    if (inter.Equals(typeof(IMessageProcessor)))
+                    // from another loaded copy of the assembly does not match. Abstract classes and
+                    // interfaces cannot be created, so they are not taken.
+                    if (inter.Equals(typeof(IMessageProcessor)) && !type.IsAbstract)
                     {
                         acceptedTypes.Add(type);
                         // Stops after the first match so a type is added once per call.

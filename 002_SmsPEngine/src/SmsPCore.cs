@@ -45,7 +45,8 @@ namespace SmsP_Engine
         private string SmsStoragePrivate;
         private bool IsSimMemory;
 
-        private bool IsBusy;
+        private volatile bool IsBusy;
+        private readonly object LockerBusy = new object();
         private AutoResetEvent ReceiveNow;
 
         private SerialPort Port;
@@ -451,8 +452,8 @@ namespace SmsP_Engine
         public void EnableNotify(List<Notify> notifications)
         {
             this._notifications = notifications;
-            // Each call adds the handler again, so calling EnableNotify twice sends every alert
-            // twice.
+            // The handler is removed first, so calling EnableNotify again does not attach it twice.
+            this.SendNotify -= new NotifyHandler(SendNotifySms);
             this.SendNotify += new NotifyHandler(SendNotifySms);
         }
 
@@ -476,8 +477,12 @@ namespace SmsP_Engine
         {
             if (!IsConnected)
             {
-                // A new event per connection. PortDataReceived sets it, and ReadResponse waits on
-                // it for each chunk of modem output.
+                // A new event per connection, the previous one being closed. PortDataReceived sets
+                // it, and ReadResponse waits on it for each chunk of modem output.
+                if (ReceiveNow != null)
+                {
+                    ReceiveNow.Close();
+                }
                 ReceiveNow = new AutoResetEvent(false);
 
                 Port = new SerialPort();
@@ -489,10 +494,11 @@ namespace SmsP_Engine
                 Port.StopBits = StopBits.One;
                 Port.Parity = Parity.None;
                 // RTS/CTS handshaking, with RTS and DTR raised, is what many GSM modems need
-                // before they accept AT commands.
+                // before they accept AT commands. RtsEnable is set before Handshake, because the
+                // port refuses it once Handshake is RequestToSend, which then drives RTS itself.
+                Port.RtsEnable = true;
                 Port.Handshake = Handshake.RequestToSend;
 
-                Port.RtsEnable = true;
                 Port.DtrEnable = true;
 
                 Port.ReadTimeout = DefReadTimeout;
@@ -701,8 +707,8 @@ namespace SmsP_Engine
         }
 
         /// <summary>
-        /// Unlike ReadResponse, this has no timeout exit. A failed WaitOne simply loops, so it
-        /// blocks until "OK", "+CMGS:", "ERROR" or the "&gt;" prompt appears. The "&gt;" check lets
+        /// Unlike ReadResponse, this reads until "OK", "+CMGS:", "ERROR" or the "&gt;" prompt
+        /// appears, and throws when no more data comes within the timeout. The "&gt;" check lets
         /// the caller go on and write the PDU body after AT+CMGS.
         /// </summary>
         private string ReadResponseNew(int timeout)
@@ -715,6 +721,10 @@ namespace SmsP_Engine
                 {
                     string t = Port.ReadExisting();
                     buffer += t;
+                }
+                else
+                {
+                    throw new ApplicationException(ResGetString(buffer.Length > 0 ? "ErrorResponseReceivedIsIncomplete" : "ErrorNoDataReceivedFromPhone"));
                 }
             }
             while (!buffer.Contains("OK") && !buffer.Contains("+CMGS:") && !buffer.Contains("ERROR") && !buffer.Contains(AtStartSendPdu));
@@ -879,8 +889,11 @@ namespace SmsP_Engine
 
                 // GetAllSms has already released IsBusy by this point. Processing takes the flag
                 // again, and the modem session may be closed and reopened in between.
-                do { } while (this.IsBusy);
-                IsBusy = true;
+                lock (LockerBusy)
+                {
+                    do { } while (this.IsBusy);
+                    IsBusy = true;
+                }
                 if (!IsConnected)
                 {
                     // ConnectFewTimes(10) makes up to 11 attempts, one second apart. It logs only
@@ -959,10 +972,13 @@ namespace SmsP_Engine
             try
             {
                 // A busy-wait spin used as a crude lock shared by the receive, send-queue and USSD
-                // paths. The check and the set are not atomic, so two threads can both pass. While
-                // waiting, it takes a full CPU core.
-                do { } while (this.IsBusy);
-                IsBusy = true;
+                // paths. The check and the set are made under LockerBusy, so one thread passes at a
+                // time. While waiting, it takes a full CPU core.
+                lock (LockerBusy)
+                {
+                    do { } while (this.IsBusy);
+                    IsBusy = true;
+                }
                 if (!IsConnected)
                 {
                     ConnectFewTimes(10);
@@ -974,8 +990,9 @@ namespace SmsP_Engine
                 ExecCommand("AT+CMGF=0", AtCommandTimeOut, ResGetString("ErrorFailedSetMessageFormat"));
                 string selectExp = string.Format("AT+CPMS=\"{0}\"", smsStorage);
                 ExecCommand(selectExp, AtCommandTimeOut, string.Format(ResGetString("ErrorFailedSelectMessageStorage"), smsStorage));
-                // Lists status 0 first and keeps only the status 1 listing for parsing.
-                ExecCommand("AT+CMGL=0", AtReadSmsTimeOut, ResGetString("ErrorFailedReadMessages"));
+                // Status 0 lists the unread messages, which the modem then marks read. Status 1
+                // lists every read message, so parts received by an earlier poll can be joined.
+                string newSmses = ExecCommand("AT+CMGL=0", AtReadSmsTimeOut, ResGetString("ErrorFailedReadMessages"));
                 string unreadSmses = ExecCommand("AT+CMGL=1", AtReadSmsTimeOut, ResGetString("ErrorFailedReadMessages"));
 
                 smsCollection = ParsePduMessages(unreadSmses);
@@ -983,6 +1000,24 @@ namespace SmsP_Engine
                 if (concatMessages)
                 {
                     smsCollection = Concatenate(smsCollection);
+                }
+
+                if (!EnableDeleteAfterReceiving)
+                {
+                    // Kept messages stay in the status 1 listing, so only those with a part that
+                    // was unread before this poll are taken.
+                    List<int> newIndexes = new List<int>();
+                    foreach (Sms newSms in ParsePduMessages(newSmses))
+                    {
+                        newIndexes.Add(newSms.Index);
+                    }
+                    for (int k = smsCollection.Count - 1; k >= 0; k--)
+                    {
+                        if (!newIndexes.Contains(smsCollection[k].Index) && !smsCollection[k].IndexList.Exists(newIndexes.Contains))
+                        {
+                            smsCollection.Remove(k);
+                        }
+                    }
                 }
 
             }
@@ -1004,9 +1039,9 @@ namespace SmsP_Engine
         }
 
         /// <summary>
-        /// Joins multipart messages by reference number. Part 1 must come before the other parts in
-        /// the collection, because only later indices are searched. The first item keeps its own
-        /// text, and each part 2..N is appended in order. Messages missing any part are dropped
+        /// Joins multipart messages by reference number. Each part 1 gathers parts 2..N from anywhere
+        /// in the collection, so the storage order of the parts does not matter. Part 1 keeps its
+        /// own text, and each part 2..N is appended in order. Messages missing any part are dropped
         /// from the result entirely, not returned in pieces. Single-part items pass through
         /// unchanged.
         /// </summary>
@@ -1017,7 +1052,8 @@ namespace SmsP_Engine
             for (int i = 0; i < smsCollection.Count; i++)
             {
                 int cindex1 = processedIndex.IndexOf(i);
-                if (cindex1.Equals(-1))
+                // Parts 2..N are left for their part 1 to take.
+                if (cindex1.Equals(-1) && (smsCollection[i].SmsCountOfParts <= 1 || smsCollection[i].SmsNumberOfPart == 1))
                 {
                     processedIndex.Add(i);
                     Sms smsAndOwnPart1 = smsCollection[i];
@@ -1038,10 +1074,10 @@ namespace SmsP_Engine
                         for (int j = 2; j <= smsAndOwnPart1.SmsCountOfParts; j++)
                         {
                             int cindex = -1;
-                            // For a given part number, only the first unprocessed later item with
-                            // the same reference number is taken. A duplicate part stays
-                            // unprocessed and is visited later in the outer loop on its own.
-                            for (int i1 = i + 1; i1 < smsCollection.Count; i1++)
+                            // For a given part number, only the first unprocessed item with the
+                            // same reference number is taken. A duplicate part stays unprocessed
+                            // and is dropped.
+                            for (int i1 = 0; i1 < smsCollection.Count; i1++)
                             {
                                 int cindex2 = processedIndex.IndexOf(i1);
                                 if (cindex2.Equals(-1))
@@ -1265,8 +1301,7 @@ namespace SmsP_Engine
 
         private void DeleteSmsFromModem(int index)
         {
-            // Deletion gets only 300 ms to answer, far less than other commands.
-            ExecCommand("AT+CMGD=" + index.ToString(), 300, ResGetString("ErrorFailedToDeleteMessage"));
+            ExecCommand("AT+CMGD=" + index.ToString(), AtCommandTimeOut, ResGetString("ErrorFailedToDeleteMessage"));
         }
 
         public void DeleteSmsByIndex(int index)
@@ -1278,8 +1313,11 @@ namespace SmsP_Engine
         {
             if (!string.IsNullOrEmpty(USSDRequest))
             {
-                do { } while (this.IsBusy);
-                IsBusy = true;
+                lock (LockerBusy)
+                {
+                    do { } while (this.IsBusy);
+                    IsBusy = true;
+                }
                 bool isConnectedByMyself = false;
                 try
                 {
@@ -1353,8 +1391,11 @@ namespace SmsP_Engine
                 // without either.
                 if (SendSmsByPrivate.ToUpper() == "MODEM".ToUpper())
                 {
-                    do { } while (this.IsBusy);
-                    IsBusy = true;
+                    lock (LockerBusy)
+                    {
+                        do { } while (this.IsBusy);
+                        IsBusy = true;
+                    }
                     if (!IsConnected)
                     {
                         ConnectFewTimes(10);

@@ -21,7 +21,8 @@ namespace ModemStub
 
     /// <summary>
     /// The modem: options --inbox DIR, --sent DIR, --balance, --fail FLAGFILE, --imei, --imsi,
-    /// --maker, --model, --number.
+    /// --maker, --model, --number; while --slow FLAGFILE exists it answers AT+CMGD half a second
+    /// late, while --mute FLAGFILE exists it gives no answer to a message body.
     /// </summary>
     static class Program
     {
@@ -68,7 +69,7 @@ namespace ModemStub
                     string reply = null;
                     if (pduLength >= 0 && c == '\u001A')
                     {
-                        reply = line + Send(line.ToString(), pduLength);
+                        reply = File.Exists(O("mute")) ? "" : line + Send(line.ToString(), pduLength);
                         pduLength = -1;
                     }
                     else if (pduLength < 0 && (c == '\r' || c == '\n'))
@@ -146,6 +147,10 @@ namespace ModemStub
             }
             if (u.StartsWith("AT+CMGD=") && int.TryParse(u.Substring(8), out n) && Store.TryGetValue(n, out s))
             {
+                if (File.Exists(O("slow")))
+                {
+                    System.Threading.Thread.Sleep(500);
+                }
                 Store.Remove(n);
                 if (!Store.Values.Any(m => m.File == s.File))
                 {

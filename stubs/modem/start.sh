@@ -2,6 +2,7 @@
 # Stand-in for a GSM modem: builds the ioctl shim and the AT responder, then serves the responder on
 # a pty linked as DIR/COM<N> until killed (SIGTERM/SIGINT); the link is removed on exit.
 # Usage: start.sh DIR N [--inbox DIR] [--sent DIR] [--balance X] [--fail FLAGFILE]
+#                       [--slow FLAGFILE] [--mute FLAGFILE]
 #                       [--imei X] [--imsi X] [--maker X] [--model X] [--number X]
 # Prints the LD_PRELOAD=... setting the program's mono must run with.
 set -e

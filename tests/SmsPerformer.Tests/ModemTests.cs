@@ -28,8 +28,13 @@ namespace SmsPerformer.Tests
             }
         }
 
-        [Fact]
-        public void IncomingMessagesAreCheckedAnsweredAndDeleted()
+        /// <summary>
+        /// Deletes answered half a second late; kept messages are not answered again.
+        /// </summary>
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)]
+        public void IncomingMessagesAreCheckedAnsweredAndDeleted(bool delete)
         {
             using (TempFolder folder = new TempFolder())
             using (ModemStandIn modem = new ModemStandIn(folder))
@@ -41,6 +46,8 @@ namespace SmsPerformer.Tests
                 core.SetOnBlackList(new BlackList(folder.File("BlackList.txt")));
                 core.SetOnProcessSmsByPlugins(operations);
                 core.EnableRecievingSms(SmsPCoreConst.Sim);
+                core.EnableDeleteAfterReceiving = delete;
+                File.WriteAllText(folder.File("slow"), string.Empty);
                 modem.Receive("1", "+380501234567", "ping");
                 modem.Receive("2", "12345", "ping");
                 modem.Receive("3", "+380671234567", "ping");
@@ -49,7 +56,7 @@ namespace SmsPerformer.Tests
                 Assert.Equal(4, core.GetAndProccessAllSms().Count);
 
                 Assert.Equal(new[] { "+380501234567: PONG Demo", "+380509999999: Default answer Demo" }, modem.Sent());
-                Assert.Empty(Directory.GetFiles(folder.File("inbox")));
+                Assert.Equal(delete ? 0 : 4, Directory.GetFiles(folder.File("inbox")).Length);
                 Assert.Empty(core.GetAndProccessAllSms());
                 string log = ModemStandIn.Log(folder);
                 Assert.Contains("Номер адресата не содержит", log);
@@ -96,6 +103,16 @@ namespace SmsPerformer.Tests
                 Assert.Empty(modem.Sent());
 
                 Assert.Contains("Нет подключения к телефону на порту COM5", Assert.Throws<ApplicationException>(() => core.TryConnectToModem()).Message);
+
+                // No answer to the message body.
+                modem.Fail(false);
+                File.WriteAllText(folder.File("mute"), string.Empty);
+                core.MaxTryToSendSms = 1;
+                bool sent = true;
+                System.Threading.Thread send = new System.Threading.Thread(() => sent = core.SendSms(sms, SmsPCoreConst.Modem)) { IsBackground = true };
+                send.Start();
+                Assert.True(send.Join(60000));
+                Assert.False(sent);
                 core.Disconnect();
             }
         }

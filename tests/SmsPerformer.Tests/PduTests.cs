@@ -51,6 +51,10 @@ namespace SmsPerformer.Tests
             Assert.Equal("Первая часть", joined[0].InMessage);
             Assert.Equal(new[] { 1, 2 }, joined[0].IndexList.ToArray());
 
+            joined = SmsPCore.Concatenate(core.ParsePduMessages(Listing(part2, part1)));
+            Assert.Single(joined);
+            Assert.Equal("Первая часть", joined[0].InMessage);
+
             Assert.Empty(SmsPCore.Concatenate(core.ParsePduMessages(Listing(part1))));
         }
 

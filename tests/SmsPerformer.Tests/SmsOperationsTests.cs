@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using SmsP_Engine;
 using SmsP_Processor;
 using Xunit;
@@ -146,6 +147,36 @@ namespace SmsPerformer.Tests
                 Assert.Equal("DBTEST", options.PluginCommands[0].BaseCommand);
                 Assert.Equal("sp_DbTest", options.PluginCommands[0].Action.AnswerValue);
                 Assert.Equal("Default answer text...", Answer(operations, "anything").OutMessage);
+            }
+        }
+
+        public class FailingPlugin : DBPlugin.DatabasePlugin, IMessageProcessor
+        {
+            public new void Initialize(string pluginPath)
+            {
+                throw new IOException(pluginPath);
+            }
+        }
+
+        public interface IPlugin : IMessageProcessor
+        {
+        }
+
+        /// <summary>
+        /// A relative plug-in folder with a native dll, a plug-in that fails to initialize and an
+        /// interface beside the DB plug-in.
+        /// </summary>
+        [Fact]
+        public void PluginFolderGivesTheWorkingPlugins()
+        {
+            using (TempFolder folder = new TempFolder())
+            {
+                Directory.CreateDirectory("plugins");
+                File.Copy(PluginFile, "plugins/DBPlugin.dll");
+                File.Copy(typeof(FailingPlugin).Assembly.Location, "plugins/Tests.dll");
+                File.Copy(Path.Combine(StandIn.Stubs, "modem/bin/ptyshim.so"), "plugins/native.dll");
+                Assert.Equal("DatabasePlugin", PluginManager.LoadPlugins("plugins").Single().GetType().Name);
+                Assert.DoesNotContain(typeof(IPlugin), new PluginSearcher().LoadType(typeof(IPlugin).Assembly.Location));
             }
         }
     }

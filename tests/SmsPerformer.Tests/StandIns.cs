@@ -86,7 +86,7 @@ namespace SmsPerformer.Tests
         public const string PortName = "COM5";
 
         public ModemStandIn(TempFolder folder)
-            : base("bash", string.Format("{0}/modem/start.sh {1} 5 --inbox {1}/inbox --sent {1}/sent --fail {1}/fail --balance 123.45 --maker TestMaker --imei 350000000000001",
+            : base("bash", string.Format("{0}/modem/start.sh {1} 5 --inbox {1}/inbox --sent {1}/sent --fail {1}/fail --slow {1}/slow --mute {1}/mute --balance 123.45 --maker TestMaker --imei 350000000000001",
                 Stubs, folder.Path), "LD_PRELOAD")
         {
             Folder = folder;

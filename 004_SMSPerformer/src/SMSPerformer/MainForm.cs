@@ -173,8 +173,7 @@ namespace SMSPerformer
             {
                 MobileAdv.EnableDebug();
             }
-            // The receive loop lists every stored message each time, so kept ones would be
-            // answered again.
+            // Processed messages are deleted, so they do not fill the modem's storage.
             MobileAdv.EnableDeleteAfterReceiving = true;
 
             string blackListFile = SmsPCoreConstLocal.ApplicationPath + BlackListFileName;

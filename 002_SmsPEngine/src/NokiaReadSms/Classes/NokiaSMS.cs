@@ -435,8 +435,10 @@ namespace NokiaReadSms.Classes
                     else
                     {
                         WriteErrorMessage("CAReadItem", nRes);
-                        // The first failed read ends the loop. Its item data and unmanaged blocks
-                        // are not freed here, because the free calls below are skipped.
+                        // The first failed read ends the loop, so its unmanaged blocks are freed
+                        // here.
+                        Marshal.FreeHGlobal(pMsgInfo);
+                        Marshal.FreeHGlobal(currentItemUidPointer);
                         break;
                     }
                     // The API releases the address and body buffers it allocated for this item
@@ -463,6 +465,7 @@ namespace NokiaReadSms.Classes
                     WriteErrorMessage("CAFreeIdListStructure", nRes);
                 }
                 Marshal.FreeHGlobal(idListPtr);
+                Marshal.FreeHGlobal(folderInfoPointer);
             }
             return smsList;
         }
@@ -500,9 +503,10 @@ namespace NokiaReadSms.Classes
             {
                 WriteErrorMessage("DADeleteItem", nRes);
             }
-            // Only the structure block is freed here; the UID bytes that MapCAItemIDToUID
-            // allocated at uid.pbUid are not released.
+            // The structure block and the UID bytes that MapCAItemIDToUID allocated at uid.pbUid
+            // are freed here.
             Marshal.FreeHGlobal(uidPtr);
+            Marshal.FreeHGlobal(uid.pbUid);
 
             nRes = DAContentAccess.CACommitOperations(hOperation, IntPtr.Zero);
             if (nRes != ErrNone)
