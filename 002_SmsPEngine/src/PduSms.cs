@@ -48,8 +48,8 @@ namespace SmsP_Engine
             set
             {
                 // An empty number selects "00", meaning no centre address, and the modem's stored
-                // centre is used; any other value gets length 07 and type 91, the international
-                // format.
+                // centre is used; any other value gets the length in octets of its type and digits
+                // (07 for 11 or 12 digits) and type 91, the international format.
                 var number = value;
 
                 if (number == String.Empty)
@@ -59,7 +59,7 @@ namespace SmsP_Engine
                 }
                 else
                 {
-                    SCA = "07";
+                    SCA = ((number.Replace("+", "").Length + 1) / 2 + 1).ToString("X2");
                     FSN = "91";
                 }
 
@@ -225,12 +225,10 @@ namespace SmsP_Engine
                 SMSCNumber += "F";
             SwapSMSCNumber = SwapOctets(SMSCNumber);
 
-            // DA is the digit count taken before the F padding, as the format requires; for
-            // example, 11 digits give "0B".
+            // DA is the digit count without the F padding, as the format requires; for example,
+            // 11 digits give "0B". The padding is not stored, so a second call gives the same.
             DA = PhoneNumber.Length.ToString("X2");
-            if (PhoneNumber.Length % 2 == 1)
-                PhoneNumber += "F";
-            SwapPhoneNumber = SwapOctets(PhoneNumber);
+            SwapPhoneNumber = SwapOctets(PhoneNumber.Length % 2 == 1 ? PhoneNumber + "F" : PhoneNumber);
             #endregion
 
             #region Создание массива SMS на основании исходного сообщения
@@ -238,7 +236,7 @@ namespace SmsP_Engine
             MessagesList.Clear();
             // A text that fits in MaxLength is sent as one part with no user-data header. A longer
             // text is either cut to one part or split into parts, depending on the licence.
-            if (InMessage.Length > MaxLength)
+            if (EncodedLength(InMessage) > MaxLength)
             {
                 if (!AllowLongSms)
                 {
@@ -248,9 +246,9 @@ namespace SmsP_Engine
                     {
                         // Cuts the text so that " Demo" (5 characters) still fits. For UCS2 the
                         // text is cut to 65 characters, so the total is 70.
-                        if (tmpString.Length >= (MaxLength - 5))
+                        if (EncodedLength(tmpString) >= (MaxLength - 5))
                         {
-                            tmpString = InMessage.Substring(0, MaxLength - 5);
+                            tmpString = InMessage.Substring(0, FitLength(InMessage, MaxLength - 5));
                         }
                         tmpString += @" Demo";
                     }
@@ -272,16 +270,16 @@ namespace SmsP_Engine
 
                     string messToSplit = InMessage;
                     // Each part gives up room for the header. For UCS2, 70 - 6/2 = 67 characters;
-                    // for 8-bit, 140 - 6 = 134; for 7-bit, 160 - 8 = 152.
+                    // for 8-bit, 140 - 6 = 134 octets; for 7-bit, 160 - 8 = 152 septets.
                     int newMessSize = MaxLength - AdditionHeaderCount / Koef;
 
                     while (messToSplit.Length > 0)
                     {
-                        if (messToSplit.Length > newMessSize)
+                        if (EncodedLength(messToSplit) > newMessSize)
                         {
-                            string tmpString = messToSplit.Substring(0, newMessSize);
+                            string tmpString = messToSplit.Substring(0, FitLength(messToSplit, newMessSize));
                             MessagesList.Add(tmpString);
-                            messToSplit = messToSplit.Remove(0, newMessSize);
+                            messToSplit = messToSplit.Remove(0, tmpString.Length);
                         }
                         else
                         {
@@ -296,9 +294,9 @@ namespace SmsP_Engine
                 var tmpString = InMessage;
                 if (!Verify.Check())
                 {
-                    if (tmpString.Length >= (MaxLength - 5))
+                    if (EncodedLength(tmpString) >= (MaxLength - 5))
                     {
-                        tmpString = InMessage.Substring(0, MaxLength - 5);
+                        tmpString = InMessage.Substring(0, FitLength(InMessage, MaxLength - 5));
                     }
                     tmpString += @" Demo";
                 }
@@ -315,9 +313,9 @@ namespace SmsP_Engine
             {
                 #region Подготовка к созданию PDU
                 var smsMessage = MessagesList[i];
-                // UDL counts characters plus header in units of Koef. For 7-bit that is septets:
-                // 152 + 8 = 160. For UCS2 it is octets: (67 + 3) * 2 = 140.
-                UDL = ((smsMessage.Length + AdditionSMSCountHeader) * Koef).ToString("X2");
+                // UDL counts the encoded text plus header in units of Koef. For 7-bit that is
+                // septets: 152 + 8 = 160. For 8-bit and UCS2 it is octets: (67 + 3) * 2 = 140.
+                UDL = ((EncodedLength(smsMessage) + AdditionSMSCountHeader) * Koef).ToString("X2");
 
                 var firstPart = SCA + FSN + SwapSMSCNumber;
 
@@ -399,12 +397,14 @@ namespace SmsP_Engine
             int iLength;
             bool needCut = false;
 
-            messageString.Substring(0, 2);
+            // The offsets below count from a service-centre address of seven octets, so the address
+            // given, of whatever length, is replaced by seven octets of zeros.
+            messageString = "07" + new string('0', 14) + messageString.Substring(2 + 2 * int.Parse(messageString.Substring(0, 2), System.Globalization.NumberStyles.HexNumber));
             messageString.Substring(2, 2);
 
             telPrefix = String.Empty;
             messageString.Substring(4, 12);
-            messageString.Substring(16, 2);
+            int firstOctet = int.Parse(messageString.Substring(16, 2), System.Globalization.NumberStyles.HexNumber);
             typeTel = messageString.Substring(18, 2);
             length = typeTel;
             // The sender length counts digits, so an odd count is rounded up to the even number of
@@ -462,9 +462,10 @@ namespace SmsP_Engine
                 string udh = messageString.Substring(42 + iLength, 2);
                 int UDHLength = 0;
 
-                // Only a 5-byte concatenation header with an 8-bit reference is recognised. Any
-                // other header is left inside the text, and the part is reported as complete.
-                if (udh.Equals("05"))
+                // Only a 5-byte concatenation header with an 8-bit reference is recognised, and only
+                // when the first octet's header flag (40) is set. Any other header is left inside
+                // the text, and the part is reported as complete.
+                if ((firstOctet & 0x40) != 0 && udh.Equals("05"))
                 {
                     var ref1 = messageString.Substring(48 + iLength, 2);
                     ReferNumber = int.Parse(ref1, System.Globalization.NumberStyles.HexNumber);
@@ -543,7 +544,9 @@ namespace SmsP_Engine
             int iMinute = int.Parse(datetime.Substring(8, 2));
             int iSecond = int.Parse(datetime.Substring(10, 2));
 
-            int iTimeZone = int.Parse(datetime.Substring(12, 2));
+            // The time zone is in quarters of an hour; a first digit of 8 or more carries the minus
+            // sign in its bit 8.
+            int iTimeZone = int.Parse((Convert.ToInt32(datetime.Substring(12, 1), 16) & 7) + datetime.Substring(13, 1)) * (datetime[12] > '7' ? -1 : 1);
 
             #endregion
 
@@ -715,16 +718,56 @@ namespace SmsP_Engine
             return n.ToString("X2");
         }
 
+        /// <summary>
+        /// The GSM default alphabet, each character at its code; 1B is the escape to the
+        /// extension table, whose characters and codes follow.
+        /// </summary>
+        static readonly string GsmAlphabet = "@£$¥èéùìòÇ\nØø\rÅåΔ_ΦΓΛΩΠΨΣΘΞ\u001BÆæßÉ !\"#¤%&'()*+,-./0123456789:;<=>?"
+            + "¡ABCDEFGHIJKLMNOPQRSTUVWXYZÄÖÑÜ§¿abcdefghijklmnopqrstuvwxyzäöñüà";
+        static readonly string GsmExtension = "\f^{}\\[~]|€";
+        static readonly byte[] GsmExtensionCodes = { 0x0A, 0x14, 0x28, 0x29, 0x2F, 0x3C, 0x3D, 0x3E, 0x40, 0x65 };
+
         private static string CharTo7Bits(char c)
         {
-            // This branch is a no-op for '@'; CharTo7Bits does not remap any other character, so
-            // only 7-bit ASCII codes encode correctly.
-            if (c == '@')
-                return "0000000";
+            // A character of the extension table is the escape 1B followed by its code; the
+            // escape goes to the lower bits, as it is sent first. A character in neither table is
+            // sent as '?'.
+            int code = GsmAlphabet.IndexOf(c);
+            int extension = GsmExtension.IndexOf(c);
+            if (code < 0 && extension >= 0)
+                return System.Convert.ToString(GsmExtensionCodes[extension], 2).PadLeft(7, '0') + "0011011";
 
-            // Characters with codes above 127 produce more than 7 bits and shift every septet that
-            // follows them.
-            return System.Convert.ToString((int)c, 2).PadLeft(7, '0');
+            return System.Convert.ToString(code < 0 ? '?' : code, 2).PadLeft(7, '0');
+        }
+
+        /// <summary>
+        /// Length of the text as it is sent, in the units of MaxLength: septets for 7-bit (a
+        /// character of the extension table takes two), octets for 8-bit, characters for UCS2.
+        /// </summary>
+        private int EncodedLength(string text)
+        {
+            switch (MessageEncodingPrivate)
+            {
+                case SMSEncoding.Encoding7Bit:
+                    int septets = 0;
+                    foreach (char c in text)
+                        septets += CharTo7Bits(c).Length / 7;
+                    return septets;
+                case SMSEncoding.Encoding8Bit:
+                    return Encode8Bit(text).Length;
+            }
+            return text.Length;
+        }
+
+        /// <summary>
+        /// Number of leading characters of the text that fit in size units of MaxLength.
+        /// </summary>
+        private int FitLength(string text, int size)
+        {
+            int length = Math.Min(text.Length, size);
+            while (EncodedLength(text.Substring(0, length)) > size)
+                length--;
+            return length;
         }
 
         static readonly char[] hexDigits = {
@@ -862,10 +905,15 @@ namespace SmsP_Engine
             string finalResult = string.Empty;
             for (int i = 1; i <= length; i++)
             {
-                finalResult += (char)Convert.ToByte(result.Substring(result.Length - i * 7, 7), 2);
+                finalResult += GsmAlphabet[Convert.ToByte(result.Substring(result.Length - i * 7, 7), 2)];
             }
-            // Code 0 is the '@' character in this alphabet, not a terminator.
-            return finalResult.Replace('\0', '@');
+            // Each code is a character of the GSM default alphabet (code 0 is '@', not a
+            // terminator), and the escape followed by a code one of its extension table.
+            for (int i = 0; i < GsmExtension.Length; i++)
+            {
+                finalResult = finalResult.Replace("\u001B" + GsmAlphabet[GsmExtensionCodes[i]], GsmExtension.Substring(i, 1));
+            }
+            return finalResult;
         }
         private static string Decode8bit(string source, int length)
         {

@@ -366,7 +366,7 @@ namespace SmsP_Engine
             readerSettings.XmlResolver = null;
 
             // Open file stream.
-            using (FileStream fs = new FileStream(fileName, FileMode.Open))
+            using (FileStream fs = new FileStream(fileName, FileMode.Open, FileAccess.Read))
             using (XmlReader reader = XmlReader.Create(fs, readerSettings))
             {
                 config = (SMSPerformerConfig) ser.Deserialize(reader);

@@ -243,9 +243,6 @@ namespace SmsP_Engine
 			// set http method
 			request.Method = regMethod;
 
-			// write xml request to http stream
-			Stream xmlRequestStream = request.GetRequestStream();
-
 			// The gateway number format has no leading plus, so "+380501234567" is sent as
 			// "380501234567".
 			phone = phone.Replace("+", "");
@@ -284,12 +281,16 @@ namespace SmsP_Engine
 			// convert to utf-8
 			byte[] reqSmsBuff = System.Text.Encoding.UTF8.GetBytes(str);
 
-			// write to request from memory
-			xmlRequestStream.Write(reqSmsBuff, 0, reqSmsBuff.Length);
-			// The body must be fully written and the stream closed before GetResponse is called,
-			// or the request is not complete.
-			xmlRequestStream.Flush();
-			xmlRequestStream.Close();
+			// write xml request to http stream
+			using (Stream xmlRequestStream = request.GetRequestStream())
+			{
+				// write to request from memory
+				xmlRequestStream.Write(reqSmsBuff, 0, reqSmsBuff.Length);
+				// The body must be fully written and the stream closed before GetResponse is
+				// called, or the request is not complete.
+				xmlRequestStream.Flush();
+				xmlRequestStream.Close();
+			}
 
 			// get http response
 			HttpWebResponse httpResponse = null;
@@ -462,10 +463,12 @@ namespace SmsP_Engine
 			byte[] reqSmsBuff = System.Text.Encoding.UTF8.GetBytes(str);
 
 			// write to request from memory
-			Stream xmlRequestStream = request.GetRequestStream();
-			xmlRequestStream.Write(reqSmsBuff, 0, reqSmsBuff.Length);
-			xmlRequestStream.Flush();
-			xmlRequestStream.Close();
+			using (Stream xmlRequestStream = request.GetRequestStream())
+			{
+				xmlRequestStream.Write(reqSmsBuff, 0, reqSmsBuff.Length);
+				xmlRequestStream.Flush();
+				xmlRequestStream.Close();
+			}
 
 			// get http response
 			HttpWebResponse httpResponse = null;

@@ -69,9 +69,8 @@ namespace SmsP_Engine
             line.Append(CSVDelimeter);
             line.Append(Number);
             line.Append(CSVDelimeter);
-            // Throws NullReferenceException when the msg element has no text content, because
-            // Value is then null.
-            line.Append(Value.Replace("\r", " ").Replace("\n", " "));
+            // Value is null when the msg element has no text content; the field is then empty.
+            line.Append((Value ?? string.Empty).Replace("\r", " ").Replace("\n", " "));
 
             return line.ToString();
         }
@@ -128,7 +127,7 @@ namespace SmsP_Engine
 			// create deserializer
 			XmlSerializer deserializer = new XmlSerializer(typeof(StatisticResponse));
 
-			using (System.IO.FileStream fs = new System.IO.FileStream(fileName, System.IO.FileMode.Open))
+			using (System.IO.FileStream fs = new System.IO.FileStream(fileName, System.IO.FileMode.Open, System.IO.FileAccess.Read))
 			{
 				statistic = (StatisticResponse)deserializer.Deserialize(fs);
 			}

@@ -48,6 +48,11 @@ namespace SmsPerformer.Tests
                 Assert.True(((PluginInfo)loaded.Plugins[0]).IsDefault);
                 Assert.Equal("+380501112233", loaded.Notifications.Single().Number);
                 Assert.False(loaded.COMPortNoError);
+                // Loading only reads, so a reader that bars writers does not stop it.
+                using (new FileStream(folder.File("a.cfg"), FileMode.Open, FileAccess.Read, FileShare.Read))
+                {
+                    Assert.Equal(7, SMSPerformerConfig.LoadFromXmlFile(folder.File("a.cfg")).COMPortNo);
+                }
 
                 File.WriteAllText(folder.File("b.cfg"), File.ReadAllText(folder.File("a.cfg"))
                     .Replace("<COMPortNo>7<", "<COMPortNo>COM7<").Replace("<Enabled>True</Enabled>", "<Enabled>yes</Enabled>"));

@@ -49,9 +49,12 @@ namespace SmsPerformer.Tests
 
                 string request, response;
                 StatisticResponse statistic = Sms.GetSmsStatistic(gateway.Options, DateTime.Now.ToString(GlobalConst.DateTimeFormatShort), out request, out response);
+                statistic.MsgList.Add(new MsgResponse { Id = "2", Number = "380501234568" });
                 statistic.SaveToCSV(folder.File("statistic.csv"));
                 statistic.SaveToXml(folder.File("statistic.xml"));
-                Assert.Contains("380501234567", File.ReadAllLines(folder.File("statistic.csv"), System.Text.Encoding.GetEncoding(1251))[1]);
+                string[] csv = File.ReadAllLines(folder.File("statistic.csv"), System.Text.Encoding.GetEncoding(1251));
+                Assert.Contains("380501234567", csv[1]);
+                Assert.EndsWith(";380501234568;", csv[2]);
                 Assert.Equal("Привет", StatisticResponse.LoadFromXmlFile(folder.File("statistic.xml")).MsgList[0].Value);
             }
         }

@@ -66,20 +66,23 @@ namespace SmsPerformer.Tests
         }
 
         [Fact]
-        public void SendsToEachQueuedNumberWithTheDemoMark()
+        public void SendsToEachQueuedNumberInEachEncodingWithTheDemoMark()
         {
             using (TempFolder folder = new TempFolder())
             using (ModemStandIn modem = new ModemStandIn(folder))
             {
                 SmsPCore core = ModemStandIn.Core(folder);
-                foreach (string phone in new[] { "+380501111111", "+380502222222" })
+                string[] phones = { "+380501111111", "+380502222222", "+380503333333", "+380504444444" };
+                SMSEncoding[] encodings = { SMSEncoding.UCS2, SMSEncoding.UCS2, SMSEncoding.Encoding8Bit, SMSEncoding.Encoding7Bit };
+                for (int i = 0; i < phones.Length; i++)
                 {
-                    Sms sms = new Sms(phone, DateTime.Now, "Привет", SMSEncoding.UCS2);
+                    Sms sms = new Sms(phones[i], DateTime.Now, "Привет {$_@}", encodings[i]);
                     sms.OutMessage = sms.InMessage;
                     core.AddSmsToQueue(sms);
                 }
-                Assert.Equal(2, core.SendingManySms());
-                Assert.Equal(new[] { "+380501111111: Привет Demo", "+380502222222: Привет Demo" }, modem.Sent());
+                Assert.Equal(4, core.SendingManySms());
+                Assert.Equal(new[] { "+380501111111: Привет {$_@} Demo", "+380502222222: Привет {$_@} Demo",
+                    "+380503333333: Привет {$_@} Demo", "+380504444444: ?????? {$_@} Demo" }, modem.Sent());
             }
         }
 

@@ -25,9 +25,14 @@ namespace SmsPerformer.Tests
                 "0791835010000000040C918350103254760000622131010300000BC8329BFD06DDDF723619",
                 "0791835010000000040C918350103254760008622131010300000C041F04400438043204350442",
                 "0791835010000000040C918350103254760004622131010300000748692038626974",
-                "07918350100000000405812143F50000622131010300000573F45B4E07"));
+                "07918350100000000405812143F50000622131010300000573F45B4E07",
+                // GSM characters stamped at minus five hours; a six-octet service centre; a Hebrew
+                // text without header, whose first octet is 05.
+                "0791835010000000040C9183501032547600006221310103000A0961416483126F5200",
+                "06918350100000040C918350103254760004622131010300000748692038626974",
+                "0791835010000000040C918350103254760008622131010300000805E905DC05D505DD"));
 
-            Assert.Equal(4, list.Count);
+            Assert.Equal(7, list.Count);
             Assert.Equal("+380501234567", list[0].SmsPhoneNumber);
             Assert.Equal("Hello world", list[0].InMessage);
             Assert.Equal(SMSEncoding.Encoding7Bit, list[0].SmsEncoding);
@@ -37,6 +42,11 @@ namespace SmsPerformer.Tests
             Assert.Equal("Hi 8bit", list[2].InMessage);
             Assert.Equal("12345", list[3].SmsPhoneNumber);
             Assert.Equal(4, list[3].Index);
+            Assert.Equal("a$_{b}@", list[4].InMessage);
+            Assert.Equal(new System.DateTime(2026, 12, 13, 10, 30, 0), list[4].CreateDate);
+            Assert.Equal("+380501234567 Hi 8bit", list[5].SmsPhoneNumber + " " + list[5].InMessage);
+            Assert.Equal("שלום", list[6].InMessage);
+            Assert.True(list[6].IsAllPartFound);
         }
 
         [Fact]

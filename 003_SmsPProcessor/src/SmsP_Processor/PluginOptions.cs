@@ -164,7 +164,7 @@ namespace SmsP_Processor
             // external entities.
             readerSettings.DtdProcessing = DtdProcessing.Prohibit;
             readerSettings.XmlResolver = null;
-            using (System.IO.FileStream fs = new System.IO.FileStream(fileName, System.IO.FileMode.Open))
+            using (System.IO.FileStream fs = new System.IO.FileStream(fileName, System.IO.FileMode.Open, System.IO.FileAccess.Read))
             using (XmlReader reader = XmlReader.Create(fs, readerSettings))
             {
                 tempOptions = (PluginOptions)xmlSerializer.Deserialize(reader);
