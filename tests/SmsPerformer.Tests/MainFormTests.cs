@@ -285,7 +285,12 @@ namespace SmsPerformer.Tests
                 main.Close();
 
                 Assert.Contains("недостаточное количество", shown.Single());
-                AddressBook saved = AddressBook.LoadFromXmlFile("Contacts.xml");
+                AddressBook saved;
+                // Loading only reads, so a reader that bars writers does not stop it.
+                using (new FileStream("Contacts.xml", FileMode.Open, FileAccess.Read, FileShare.Read))
+                {
+                    saved = AddressBook.LoadFromXmlFile("Contacts.xml");
+                }
                 Assert.Equal(new[] { SmsPCoreConst.DefualtGroupName, "Друзья", "Друзья" }, saved.ContactList.Select(g => g.Name).ToArray());
                 Assert.Equal("+380501234567", saved.ContactList[2].Contacts.Single().Phone);
                 Assert.Equal("Иван", saved.ContactList[2].Contacts.Single().Name);

@@ -77,7 +77,7 @@ namespace SmsPSender
             XmlSerializer sl = new XmlSerializer(typeof(AddressBook));
             // FileMode.Open requires the file to exist; a missing file throws before anything is
             // read.
-            FileStream fs = new FileStream(fileName, FileMode.Open);
+            FileStream fs = new FileStream(fileName, FileMode.Open, FileAccess.Read);
             try
             {
                 addressBook = (AddressBook)sl.Deserialize(fs);

@@ -92,7 +92,7 @@ namespace SmsPSender
         {
             AddressBook addressBook = new AddressBook();
             XmlSerializer sl = new XmlSerializer(typeof(AddressBook));
-            FileStream fs = new FileStream(fileName, FileMode.Open);
+            FileStream fs = new FileStream(fileName, FileMode.Open, FileAccess.Read);
             try
             {
                 addressBook = (AddressBook)sl.Deserialize(fs);
