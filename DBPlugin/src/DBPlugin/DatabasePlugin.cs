@@ -194,7 +194,7 @@ namespace DBPlugin
 				// "*AB*" (4) accepts "AB" (2).
 				// A pattern containing "#*#" skips the wildcard logic and can match only by the
 				// exact comparison below.
-				if (registredCommand.Contains("*") & !registredCommand.Contains("#*#") & incomeCommand.Length >= registredCommand.Replace("*", string.Empty).Length)
+				if (registredCommand.Contains("*") & !registredCommand.Contains(Constants.AllCommands) & incomeCommand.Length >= registredCommand.Replace("*", string.Empty).Length)
 				{
 					// Если есть звёздочки и сразу не определилась строка с шаблоном
 					int iFirstAster = registredCommand.IndexOf('*');
