@@ -209,8 +209,7 @@ namespace DBPlugin
 
 								// Если есть вторая звёздочка, предаём поиск в строку подстроки (то что между ними)
 								string cmdMask = registredCommand.Substring(1, iSecondAster - iFirstAster - 1);
-								string checkStr = incomeCommand;
-								if (checkStr.ToUpper().Contains(cmdMask.ToUpper()))
+								if (incomeCommand.ToUpper().Contains(cmdMask.ToUpper()))
 								{
 									Result = true;
 								}

@@ -160,11 +160,7 @@ namespace DatabasePlugin
 
         public Guid GetGuid(string name)
         {
-            Guid temp = Guid.NewGuid();
-
-            temp = (Guid)GetValueByType(name, typeof(Guid));
-
-            return temp;
+            return (Guid)GetValueByType(name, typeof(Guid));
         }
 
         #endregion
