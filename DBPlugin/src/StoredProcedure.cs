@@ -13,7 +13,7 @@ using DatabasePlugin;
 public class StoredProcedure
 {
     public StoredProcedure()
-        : this("", ((SqlTransaction)null))
+        : this("", null)
     {
     }
 
@@ -23,7 +23,7 @@ public class StoredProcedure
     }
 
     public StoredProcedure(string procedurename)
-        : this(procedurename, ((SqlTransaction)null))
+        : this(procedurename, null)
     {
     }
 
