@@ -140,7 +140,7 @@ public class StoredProcedure
     public SqlTransaction BeginTransaction()
     {
         //Сохраняем имя хранимой процедуры
-        string p = this.ProcedureName;
+        string procedureName = this.ProcedureName;
 
         //Если соединение закрыто, открываем
         if (Connection.State != ConnectionState.Open)
@@ -149,7 +149,7 @@ public class StoredProcedure
         m_Transaction = Connection.BeginTransaction();
 
         //Воссоздаем объект команды
-        ProcedureName = p;
+        ProcedureName = procedureName;
 
         //Выдаем транзакцию
         return Transaction;
