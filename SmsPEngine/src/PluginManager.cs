@@ -13,20 +13,18 @@ namespace SmsP_Engine
         public static List<IMessageProcessor> LoadPlugins(string path)
         {
             var result = new List<IMessageProcessor>();
-            var pluginSearcher3 = new PluginSearcher();
-            List<Type> list = pluginSearcher3.GetTypes(path);
+            var pluginSearcher = new PluginSearcher();
+            List<Type> list = pluginSearcher.GetTypes(path);
             foreach (Type type in list)
             {
                 try
                 {
-                    object instance = Activator.CreateInstance(type);
-                    var processor = (IMessageProcessor)instance;
+                    var processor = (IMessageProcessor)Activator.CreateInstance(type);
                     processor.Initialize(SmsPCoreConst.ExctractPath(path)); // инициализация параметров плагина
                     result.Add(processor);
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
-                    var message = ex.Message;
                 }
             }
             return result;
@@ -38,13 +36,12 @@ namespace SmsP_Engine
         public static List<IMessageProcessor> LoadPlugin(string pluginWay, bool isDefault)
         {
             var result = new List<IMessageProcessor>();
-            var pluginSearcher3 = new PluginSearcher();
-            List<Type> list = pluginSearcher3.LoadType(pluginWay);
+            var pluginSearcher = new PluginSearcher();
+            List<Type> list = pluginSearcher.LoadType(pluginWay);
             
             foreach (Type type in list)
             {
-                object instance = Activator.CreateInstance(type);
-                var processor = (IMessageProcessor)instance;
+                var processor = (IMessageProcessor)Activator.CreateInstance(type);
                 result.Add(processor);
                 processor.Initialize(SmsPCoreConst.ExctractPath(pluginWay)); // инициализация параметров плагина
             }
