@@ -41,8 +41,8 @@ namespace SmsP_Engine
         {
             // LoadFile takes only an absolute path, and throws on a file that is not a .NET
             // assembly; GetTypes skips such a file.
-            Assembly a = Assembly.LoadFile(Path.GetFullPath(filename));
-            foreach (Type type in a.GetTypes())
+            Assembly assembly = Assembly.LoadFile(Path.GetFullPath(filename));
+            foreach (Type type in assembly.GetTypes())
             {
                 foreach (Type inter in type.GetInterfaces())
                 {
@@ -56,7 +56,7 @@ namespace SmsP_Engine
                         break;
                     }
                 }
-            } //end foreach(Type type in a.GetTypes())
+            } //end foreach(Type type in assembly.GetTypes())
 
             return acceptedTypes;
         }
