@@ -63,8 +63,7 @@ namespace SmsP_Engine
                             if (secondAsterixPos > 0)
                             {
                                 String subString = registredCommand.Substring(1, secondAsterixPos - firstAsterixPos - 1);
-                                string nstring = incomeCommand;
-                                if (nstring.ToUpper().Contains(subString.ToUpper()))
+                                if (incomeCommand.ToUpper().Contains(subString.ToUpper()))
                                 {
                                     result = true;
                                 }
