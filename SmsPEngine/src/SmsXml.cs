@@ -70,7 +70,7 @@ namespace SmsP_Engine
 			Phones = new List<string>();
 			Transliterate = false;
             // "auto" is the value used when the file has no Encoding element.
-            Encoding = "auto";
+            Encoding = GatewayEncoding.EncodingAuto;
 		}
 
 		/// <summary>
