@@ -158,7 +158,7 @@ namespace SmsP_Engine
             // create deserializer
             XmlSerializer deserializer = new XmlSerializer(typeof(StatisticResponse));
 
-            using (XmlReader reader = XmlReader.Create((TextReader)new StringReader(xmltext), CreateSafeReaderSettings()))
+            using (XmlReader reader = XmlReader.Create(new StringReader(xmltext), CreateSafeReaderSettings()))
             {
                 statistic = (StatisticResponse)deserializer.Deserialize(reader);
             }
