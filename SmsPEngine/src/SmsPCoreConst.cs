@@ -197,8 +197,7 @@ namespace SmsP_Engine
             int index = path.LastIndexOf('\\');
             // Keeps the trailing backslash, so "C:\\a\\b.txt" gives "C:\\a\\". With no backslash,
             // index is -1 and the result is an empty string; a null path throws.
-            string result = path.Substring(0, index + 1);
-            return result;            
+            return path.Substring(0, index + 1);
         }
     }
 }
