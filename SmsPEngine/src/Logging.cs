@@ -86,7 +86,7 @@ namespace SmsP_Engine
             lock (FileLock)
             using (var defTextWriter = new StreamWriter(logFileName, true, Encoding.GetEncoding(1251)))
             {
-                defTextWriter.WriteLine(DateTime.Now.ToString("dd.MM.yyyy HH:mm:ss") + "  " + strWriteToLog);
+                defTextWriter.WriteLine(DateTime.Now.ToString(SmsPCoreConst.StrDateTimeFormat) + "  " + strWriteToLog);
             }
         }
 
@@ -127,7 +127,7 @@ namespace SmsP_Engine
                     // The template is a format string with {0} as the date, so "sms_{0}.log" gives
                     // sms_ plus yyyy-MM-dd plus .log, one file per day. Formatting runs after
                     // Path.Combine, so braces in the folder path also count as format items.
-                    LogToFileWrite(String.Format(Path.Combine(_logPath, _templateFileName), DateTime.Now.ToString("yyyy-MM-dd")),
+                    LogToFileWrite(String.Format(Path.Combine(_logPath, _templateFileName), DateTime.Now.ToString(SmsPCoreConst.FileNameDateTimeFormat)),
                         strWriteToLog);
                 }
                 catch (Exception)
@@ -172,7 +172,7 @@ namespace SmsP_Engine
                     // Same file naming and failure handling as LogWrite, without the timestamp
                     // prefix.
                     LogToFileWriteNoTime(
-                     String.Format(Path.Combine(_logPath, _templateFileName), DateTime.Now.ToString("yyyy-MM-dd")),
+                     String.Format(Path.Combine(_logPath, _templateFileName), DateTime.Now.ToString(SmsPCoreConst.FileNameDateTimeFormat)),
                      strWriteToLog);
                 }
                 catch (Exception)
