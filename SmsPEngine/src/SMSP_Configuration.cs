@@ -2,8 +2,6 @@ namespace SmsP_Engine
 {
     #region Using directives
 
-# region Using directives
-
     using System;
     using System.Collections;
     using System.Collections.Generic;
@@ -13,8 +11,6 @@ namespace SmsP_Engine
     using System.Xml;
     using System.Xml.Serialization;
     using SmsP_Processor;
-
-# endregion
 
     #endregion
 
