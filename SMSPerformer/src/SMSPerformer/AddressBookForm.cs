@@ -75,7 +75,7 @@ namespace SMSPerformer
                 // The address book is reloaded from Contacts.xml in the application folder each
                 // time this form is constructed. The static field is replaced, so any earlier
                 // in-memory book is dropped.
-                GlobalAddressBook = AddressBook.LoadFromXmlFile(SmsPCoreConstLocal.ApplicationPath + "Contacts.xml");
+                GlobalAddressBook = AddressBook.LoadFromXmlFile(SmsPCoreConstLocal.ApplicationPath + SmsPCoreConst.ContactsFileName);
 
             }
 
@@ -91,7 +91,7 @@ namespace SMSPerformer
                 // The book always gets at least one group here. Row 0 of the group grid is treated
                 // as fixed: the edit and delete buttons and menu items are disabled for it, and
                 // FillContactsGrid(0) below needs it.
-                GlobalAddressBook.ContactList.Add(new ContactGroup("default"));
+                GlobalAddressBook.ContactList.Add(new ContactGroup(SmsPCoreConst.DefualtGroupName));
 
             }
 
@@ -690,7 +690,7 @@ namespace SMSPerformer
 
             {
 
-                AddressBook.SaveToXmlFile(SmsPCoreConstLocal.ApplicationPath + "Contacts.xml", GlobalAddressBook);
+                AddressBook.SaveToXmlFile(SmsPCoreConstLocal.ApplicationPath + SmsPCoreConst.ContactsFileName, GlobalAddressBook);
 
             }
 

@@ -733,7 +733,7 @@ namespace SMSPerformer
                     try
                     {                        
                         this.SetColumnsHeaders();
-                        this.GlobalAddressBook = new AddressBookSelection(AddressBook.LoadFromXmlFile(SmsPCoreConstLocal.ApplicationPath + "Contacts.xml"));
+                        this.GlobalAddressBook = new AddressBookSelection(AddressBook.LoadFromXmlFile(SmsPCoreConstLocal.ApplicationPath + SmsPCoreConst.ContactsFileName));
                         this.FillGroupComboBox();
                         this.FillContactsGrid(0);
 
