@@ -205,11 +205,11 @@ namespace SMSPerformer
 
             // The column is mapped to the Name property before the data source is set, so the grid
             // binds the existing designer column.
-            groupsDataGridView.Columns["GroupName"].DataPropertyName = "Name";
+            groupsDataGridView.Columns[SmsPCoreConst.GroupColumnName].DataPropertyName = SmsPCoreConst.XmlColumnName;
 
             groupsDataGridView.DataSource = GlobalAddressBook.ContactList;
 
-            groupsDataGridView.Columns["GroupName"].HeaderText = Captions.ResGetString("groupNameLabel");
+            groupsDataGridView.Columns[SmsPCoreConst.GroupColumnName].HeaderText = Captions.ResGetString("groupNameLabel");
 
         }
 
@@ -227,13 +227,13 @@ namespace SMSPerformer
 
         {
 
-            contactsDataGridView.Columns["ContactName"].DataPropertyName = "Name";
+            contactsDataGridView.Columns[SmsPCoreConst.ContactColumnName].DataPropertyName = SmsPCoreConst.ContactXmlName;
 
-            contactsDataGridView.Columns["SurName"].DataPropertyName = "SurName";
+            contactsDataGridView.Columns[SmsPCoreConst.ContactColumnSurName].DataPropertyName = "SurName";
 
-            contactsDataGridView.Columns["MiddleName"].DataPropertyName = "MiddleName";
+            contactsDataGridView.Columns[SmsPCoreConst.ContactColumnMiddleName].DataPropertyName = "MiddleName";
 
-            contactsDataGridView.Columns["Phone"].DataPropertyName = "Phone";
+            contactsDataGridView.Columns[SmsPCoreConst.ContactColumnPhone].DataPropertyName = "Phone";
 
             // Binds the group's Contacts list directly, so a contact's row index equals its index
             // in that list. GetSelectedContactIndex and the delete and edit paths rely on this.
@@ -288,13 +288,13 @@ namespace SMSPerformer
 
             {
 
-                contactsDataGridView.Columns["ContactName"].HeaderText = Captions.ResGetString("contactName");
+                contactsDataGridView.Columns[SmsPCoreConst.ContactColumnName].HeaderText = Captions.ResGetString("contactName");
 
-                contactsDataGridView.Columns["SurName"].HeaderText = Captions.ResGetString("contactSurName");
+                contactsDataGridView.Columns[SmsPCoreConst.ContactColumnSurName].HeaderText = Captions.ResGetString("contactSurName");
 
-                contactsDataGridView.Columns["MiddleName"].HeaderText = Captions.ResGetString("contactMiddleName");
+                contactsDataGridView.Columns[SmsPCoreConst.ContactColumnMiddleName].HeaderText = Captions.ResGetString("contactMiddleName");
 
-                contactsDataGridView.Columns["Phone"].HeaderText = Captions.ResGetString("contactPhone");
+                contactsDataGridView.Columns[SmsPCoreConst.ContactColumnPhone].HeaderText = Captions.ResGetString("contactPhone");
 
             }
 
@@ -380,7 +380,7 @@ namespace SMSPerformer
 
             {
 
-                contactsDataGridView["Phone", rowIndex].Selected = true;
+                contactsDataGridView[SmsPCoreConst.ContactColumnPhone, rowIndex].Selected = true;
 
             }
 
@@ -406,7 +406,7 @@ namespace SMSPerformer
 
             {
 
-                groupsDataGridView["GroupName", rowIndex].Selected = true;
+                groupsDataGridView[SmsPCoreConst.GroupColumnName, rowIndex].Selected = true;
 
             }
 

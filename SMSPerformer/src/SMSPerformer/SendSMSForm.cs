@@ -596,7 +596,7 @@ namespace SMSPerformer
 
         private void FillGroupComboBox()
         {
-            this.groupsComboBox.DisplayMember = "Name";
+            this.groupsComboBox.DisplayMember = SmsPCoreConst.XmlColumnName;
             this.groupsComboBox.DataSource = this.GlobalAddressBook.ContactList;
         }
 
@@ -606,17 +606,17 @@ namespace SMSPerformer
         /// </summary>
         private void FillContactsGrid(int groupIndex)
         {
-            this.contactsDataGridView.Columns["Selected"].DataPropertyName = "Selected";
-            this.contactsDataGridView.Columns["ContactName"].DataPropertyName = "Name";
-            this.contactsDataGridView.Columns["SurName"].DataPropertyName = "SurName";
-            this.contactsDataGridView.Columns["MiddleName"].DataPropertyName = "MiddleName";
-            this.contactsDataGridView.Columns["Phone"].DataPropertyName = "Phone";
+            this.contactsDataGridView.Columns[SmsPCoreConst.ContactColumnSelected].DataPropertyName = "Selected";
+            this.contactsDataGridView.Columns[SmsPCoreConst.ContactColumnName].DataPropertyName = SmsPCoreConst.ContactXmlName;
+            this.contactsDataGridView.Columns[SmsPCoreConst.ContactColumnSurName].DataPropertyName = "SurName";
+            this.contactsDataGridView.Columns[SmsPCoreConst.ContactColumnMiddleName].DataPropertyName = "MiddleName";
+            this.contactsDataGridView.Columns[SmsPCoreConst.ContactColumnPhone].DataPropertyName = "Phone";
             this.contactsDataGridView.DataSource = this.GlobalAddressBook.ContactList[groupIndex].Contacts;
-            this.contactsDataGridView.Columns["Selected"].DisplayIndex = 0;
-            this.contactsDataGridView.Columns["Phone"].DisplayIndex = 1;
-            this.contactsDataGridView.Columns["SurName"].DisplayIndex = 2;
-            this.contactsDataGridView.Columns["ContactName"].DisplayIndex = 3;
-            this.contactsDataGridView.Columns["MiddleName"].DisplayIndex = 4;
+            this.contactsDataGridView.Columns[SmsPCoreConst.ContactColumnSelected].DisplayIndex = 0;
+            this.contactsDataGridView.Columns[SmsPCoreConst.ContactColumnPhone].DisplayIndex = 1;
+            this.contactsDataGridView.Columns[SmsPCoreConst.ContactColumnSurName].DisplayIndex = 2;
+            this.contactsDataGridView.Columns[SmsPCoreConst.ContactColumnName].DisplayIndex = 3;
+            this.contactsDataGridView.Columns[SmsPCoreConst.ContactColumnMiddleName].DisplayIndex = 4;
             this.SetColumnsHeaders();
         }
 
@@ -624,11 +624,11 @@ namespace SMSPerformer
         {
             if (this.contactsDataGridView.Columns.Count > 0)
             {
-                this.contactsDataGridView.Columns["Selected"].HeaderText = this.Captions.ResGetString("selected");
-                this.contactsDataGridView.Columns["ContactName"].HeaderText = this.Captions.ResGetString("contactName");
-                this.contactsDataGridView.Columns["SurName"].HeaderText = this.Captions.ResGetString("contactSurName");
-                this.contactsDataGridView.Columns["MiddleName"].HeaderText = this.Captions.ResGetString("contactMiddleName");
-                this.contactsDataGridView.Columns["Phone"].HeaderText = this.Captions.ResGetString("contactPhone");
+                this.contactsDataGridView.Columns[SmsPCoreConst.ContactColumnSelected].HeaderText = this.Captions.ResGetString("selected");
+                this.contactsDataGridView.Columns[SmsPCoreConst.ContactColumnName].HeaderText = this.Captions.ResGetString("contactName");
+                this.contactsDataGridView.Columns[SmsPCoreConst.ContactColumnSurName].HeaderText = this.Captions.ResGetString("contactSurName");
+                this.contactsDataGridView.Columns[SmsPCoreConst.ContactColumnMiddleName].HeaderText = this.Captions.ResGetString("contactMiddleName");
+                this.contactsDataGridView.Columns[SmsPCoreConst.ContactColumnPhone].HeaderText = this.Captions.ResGetString("contactPhone");
             }
         }
 
@@ -647,11 +647,11 @@ namespace SMSPerformer
             {
                 // Focus leaves a checkbox cell that is being edited, so the value written below
                 // shows in the grid.
-                if (row.Cells["Selected"].IsInEditMode)
+                if (row.Cells[SmsPCoreConst.ContactColumnSelected].IsInEditMode)
                 {
-                    row.Cells["ContactName"].Selected = true;
+                    row.Cells[SmsPCoreConst.ContactColumnName].Selected = true;
                 }
-                row.Cells["Selected"].Value = true;
+                row.Cells[SmsPCoreConst.ContactColumnSelected].Value = true;
             }
             this.contactsDataGridView.Refresh();
             this.contactsDataGridView.Update();
@@ -662,11 +662,11 @@ namespace SMSPerformer
         {
             foreach (DataGridViewRow row in this.contactsDataGridView.Rows)
             {
-                if (row.Cells["Selected"].IsInEditMode)
+                if (row.Cells[SmsPCoreConst.ContactColumnSelected].IsInEditMode)
                 {
-                    row.Cells["ContactName"].Selected = true;
+                    row.Cells[SmsPCoreConst.ContactColumnName].Selected = true;
                 }
-                row.Cells["Selected"].Value = false;
+                row.Cells[SmsPCoreConst.ContactColumnSelected].Value = false;
             }
             this.contactsDataGridView.Refresh();
             this.contactsDataGridView.Update();
@@ -676,11 +676,11 @@ namespace SMSPerformer
         {
             foreach (DataGridViewRow row in this.contactsDataGridView.Rows)
             {
-                if (row.Cells["Selected"].IsInEditMode)
+                if (row.Cells[SmsPCoreConst.ContactColumnSelected].IsInEditMode)
                 {
-                    row.Cells["ContactName"].Selected = true;
+                    row.Cells[SmsPCoreConst.ContactColumnName].Selected = true;
                 }                    
-                row.Cells["Selected"].Value = !Convert.ToBoolean(row.Cells["Selected"].Value);
+                row.Cells[SmsPCoreConst.ContactColumnSelected].Value = !Convert.ToBoolean(row.Cells[SmsPCoreConst.ContactColumnSelected].Value);
             }
             this.contactsDataGridView.Refresh();
             this.contactsDataGridView.Update();
@@ -691,7 +691,7 @@ namespace SMSPerformer
         /// </summary>
         private void contactsDataGridView_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
         {
-            if (!this.contactsDataGridView.Columns[e.ColumnIndex].Name.Equals("Selected"))
+            if (!this.contactsDataGridView.Columns[e.ColumnIndex].Name.Equals(SmsPCoreConst.ContactColumnSelected))
             {
                 e.Cancel = true;
             }
