@@ -95,25 +95,25 @@ namespace SMSPerformer
         /// <param name="smsType">Тип записи о сообщении</param>
         public void WriteSmsToLog(Sms smsToLog, WriteSmsType smsType)
         {
-            string tmString = string.Empty;
-            string tmMess = string.Empty;
+            string head = string.Empty;
+            string body = string.Empty;
             switch (smsType)
             {
                 case WriteSmsType.Recieved:
-                    tmString = string.Format(Captions.ResGetString("RecievedFrom"), smsToLog.SmsPhoneNumber, smsToLog.CreateDate, smsToLog.SmsId.ToString());
-                    tmMess = smsToLog.InMessage;
+                    head = string.Format(Captions.ResGetString("RecievedFrom"), smsToLog.SmsPhoneNumber, smsToLog.CreateDate, smsToLog.SmsId.ToString());
+                    body = smsToLog.InMessage;
                     break;
                 case WriteSmsType.Sent:
-                    tmString = string.Format(Captions.ResGetString("SentTo"), smsToLog.SmsPhoneNumber, DateTime.Now, smsToLog.SmsId.ToString());
-                    tmMess = smsToLog.OutMessage;
+                    head = string.Format(Captions.ResGetString("SentTo"), smsToLog.SmsPhoneNumber, DateTime.Now, smsToLog.SmsId.ToString());
+                    body = smsToLog.OutMessage;
                     break;
                 case WriteSmsType.Generated:
-                    tmString = string.Format(Captions.ResGetString("GeneratedTo"), smsToLog.SmsPhoneNumber, DateTime.Now, smsToLog.SmsId.ToString());
-                    tmMess = smsToLog.OutMessage;
+                    head = string.Format(Captions.ResGetString("GeneratedTo"), smsToLog.SmsPhoneNumber, DateTime.Now, smsToLog.SmsId.ToString());
+                    body = smsToLog.OutMessage;
                     break;
             }
-            MainForm.MessagesLogWriteNoTime(tmString);
-            MainForm.MessagesLogWriteNoTime(tmMess.Replace("\n", "\r\n"));
+            MainForm.MessagesLogWriteNoTime(head);
+            MainForm.MessagesLogWriteNoTime(body.Replace("\n", "\r\n"));
         }
 
         /// <summary>
