@@ -234,7 +234,7 @@ namespace SMSPerformer
 				msg = new Sms(ReceiverNumberTextBox.Text, DateTime.Now, smsMessage, UserSmsEncoding);
 				msg.CurrentGatewayOptions = MainForm.MobileAdv.DefualtGateWayOptions;
 				msg.OutMessage = smsMessage;
-				(MainForm.MobileAdv.SmsId)++;
+				MainForm.MobileAdv.SmsId++;
 				msg.SmsId = MainForm.MobileAdv.SmsId;
 				WriteSmsToLog(msg, WriteSmsType.Generated);
 				MainForm.CurrentLogWrite(string.Format(
@@ -473,7 +473,7 @@ namespace SMSPerformer
 						if (msg.ProcessStatus == SmsStatus.Processed ||
 							msg.ProcessStatus == SmsStatus.Error) {
 							msg.SmsEncoding = EncodingChecks.GetMessageEncoding(msg.OutMessage);
-							(MainForm.MobileAdv.SmsId)++;
+							MainForm.MobileAdv.SmsId++;
 							msg.SmsId = MainForm.MobileAdv.SmsId;
 
 							CurrentLogWrite(string.Format(Captions.ResGetString("GeneratedAnswerMessage"),
