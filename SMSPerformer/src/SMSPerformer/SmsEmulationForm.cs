@@ -395,7 +395,6 @@ namespace SMSPerformer
 			// Fills the counter label before any key is typed, replacing the designer's
 			// placeholder text.
 			MessageLengthChanged();
-			LoggingToTextBox messageLoggingText = new LoggingToTextBox(localResultTextBox);
 
 			try {
 				SMSPerformer.Classes.FormOptions.FormPosition = this;
