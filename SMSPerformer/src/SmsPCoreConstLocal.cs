@@ -27,8 +27,7 @@ public static class SmsPCoreConstLocal
             // LastIndexOf returns -1 when there is no backslash; pos + 1 is then 0 and the result
             // is an empty string, not an exception.
             int pos = Application.ExecutablePath.LastIndexOf('\\');
-            string path = Application.ExecutablePath.Substring(0, pos + 1);
-            return path;
+            return Application.ExecutablePath.Substring(0, pos + 1);
         }
     }
 
@@ -42,7 +41,6 @@ public static class SmsPCoreConstLocal
         // For "C:\\data\\a.txt" pos is 7 and the result is "C:\\data\\" with the separator kept;
         // with no backslash the result is empty.
         int pos = path.LastIndexOf('\\');
-        string retPath = path.Substring(0, pos + 1);
-        return retPath;
+        return path.Substring(0, pos + 1);
     }
 }
