@@ -480,7 +480,7 @@ namespace SMSPerformer
 						}
 
 						if (msg.ProcessStatus == SmsStatus.DeliveryError) {
-							CurrentLogWrite(string.Format("  " + Captions.ResGetString("AnyError"),
+							CurrentLogWrite(string.Format(SmsPCoreConst.LeftParag + Captions.ResGetString("AnyError"),
 														  msg.ErrorMessage));
 						}
 						WriteSmsToCurrentLog(msg, WriteSmsType.Generated);
