@@ -43,10 +43,10 @@ namespace SMSPerformer
                     {
                         MainForm.MobileAdv.SendUSSDRequest(USSDRequestTextBox.Text);
                     }
-                    catch (Exception e1)
+                    catch (Exception ex)
                     {
                         // Send failures are only logged, and the dialog still closes afterwards.
-                        MainForm.CurrentLogWrite(e1.Message);
+                        MainForm.CurrentLogWrite(ex.Message);
                     }
                     finally
                     {
