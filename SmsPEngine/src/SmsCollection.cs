@@ -75,8 +75,7 @@ namespace SmsP_Engine
         {
             foreach (Sms item in List)
             {
-                int num = item.SmsNumberOfPart;
-                if (num.Equals(number))
+                if (item.SmsNumberOfPart.Equals(number))
                 {
                     if (item.RefererNumber.Equals(refer))
                     {
