@@ -388,7 +388,7 @@ namespace NokiaReadSms.Classes
                             // The step size is the size of CA_DATA_ITEM, while each entry is read
                             // as CA_DATA_ADDRESS.
                             iAddressArrayPointer =
-                                ((IntPtr) msgInfo.pAddress).ToInt64() +
+                                msgInfo.pAddress.ToInt64() +
                                 j*
                                 Marshal.SizeOf(typeof (CA_DATA_ITEM));
                             addressPointer =
