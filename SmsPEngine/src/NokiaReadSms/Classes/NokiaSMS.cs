@@ -407,8 +407,7 @@ namespace NokiaReadSms.Classes
                             (CADataDefinitions.CA_GET_DATA_FORMAT(msgInfo.iInfoField) ==
                              1))
                         {
-                            IntPtr pbInitializedData = IntPtr.Zero;
-                            if (!pbInitializedData.Equals(msgInfo.pbData))
+                            if (!IntPtr.Zero.Equals(msgInfo.pbData))
                             {
                                 // iDataLength counts bytes; UTF-16 uses two bytes per character,
                                 // so 20 bytes give 10 characters.
@@ -420,11 +419,10 @@ namespace NokiaReadSms.Classes
                         }
 
                         DateTime date = new DateTime();
-                        DateTime dateTmp = new DateTime();
                         date = ConvertPIMDataDate(msgInfo.messageDate);
                         // A default DateTime marks an empty date, and then CreateDate is left
                         // unset.
-                        if (!date.Equals(dateTmp))
+                        if (!date.Equals(new DateTime()))
                         {
                             sms.CreateDate = date;
                         }
@@ -718,11 +716,8 @@ namespace NokiaReadSms.Classes
                             iIndex*
                             Marshal.SizeOf(typeof(CA_ITEM_ID));
             IntPtr pCurUID = new IntPtr(iUids);
-            CA_ITEM_ID currentItemUid =
-                (CA_ITEM_ID)
+            return (CA_ITEM_ID)
                 Marshal.PtrToStructure(pCurUID, typeof(CA_ITEM_ID));
-
-            return currentItemUid;
         }
 
         /// <summary>
