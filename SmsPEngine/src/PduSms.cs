@@ -78,8 +78,8 @@ namespace SmsP_Engine
             set
             {
                 PhoneNumberPrivate = value.Trim();
-                // Type 81 is the national format. A leading plus or more than 10 digits switches
-                // it to 91; this 10 matches NationalFormatNumberCount.
+                // Type 81 is the national format. A leading plus or more than
+                // NationalFormatNumberCount digits switches it to 91.
                 FPN = "81";
                 if (PhoneNumberPrivate.StartsWith("+"))
                 {
@@ -87,7 +87,7 @@ namespace SmsP_Engine
                     PhoneNumberPrivate = PhoneNumberPrivate.Replace("+", "");
                 }
 
-                if (PhoneNumberPrivate.Length > 10)
+                if (PhoneNumberPrivate.Length > NationalFormatNumberCount)
                 {
                     FPN = "91";
                 }
@@ -113,19 +113,19 @@ namespace SmsP_Engine
                         // Koef is bytes per character: UCS2 uses 2, so 70 characters fill 140
                         // octets.
                         Koef = 2;
-                        MaxLength = 70;
+                        MaxLength = SmsSize.SingleUtf8;
                         AdditionHeaderCount = 6;
                         break;
                     case SMSEncoding.Encoding8Bit:
                         DCS = "04";
                         Koef = 1;
-                        MaxLength = 140;
+                        MaxLength = SmsSize.Single8Bit;
                         AdditionHeaderCount = 6;
                         break;
                     case SMSEncoding.Encoding7Bit:
                         DCS = "00";
                         Koef = 1;
-                        MaxLength = 160;
+                        MaxLength = SmsSize.Single7Bit;
                         // The 7-bit header needs 8 septets, not 6. The 6 header octets are 48
                         // bits, padded to 49 bits so the text starts on a septet boundary, and
                         // that takes 7 septets. The extra one comes from the 4-octet reference
@@ -379,7 +379,7 @@ namespace SmsP_Engine
         {
             // Everything up to the "+CMGL:" tag is removed; the first comma-separated field after
             // it is the storage index.
-            messageString = messageString.Remove(0, (messageString.IndexOf("+CMGL:") + "+CMGL:".Length));
+            messageString = messageString.Remove(0, (messageString.IndexOf(SmsPCoreConst.AtBeginSms) + SmsPCoreConst.AtBeginSms.Length));
             string[] p1 = messageString.Split(',');
             partSms.Index = int.Parse(p1[0]);
         }
