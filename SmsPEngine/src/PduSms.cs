@@ -264,8 +264,7 @@ namespace SmsP_Engine
                     Random rnd = new Random();
                     // The reference is chosen in the range 1 to 254 and is shared by every part of
                     // this message, so the receiver can join the parts.
-                    int n = rnd.Next(254) + 1;
-                    ReferNumber = n.ToString("X2");
+                    ReferNumber = (rnd.Next(254) + 1).ToString("X2");
 
 
                     string messToSplit = InMessage;
@@ -393,20 +392,16 @@ namespace SmsP_Engine
         {
             string telNumber, telPrefix;
             string length;
-            string typeTel;
             int iLength;
             bool needCut = false;
 
             // The offsets below count from a service-centre address of seven octets, so the address
             // given, of whatever length, is replaced by seven octets of zeros.
             messageString = "07" + new string('0', 14) + messageString.Substring(2 + 2 * int.Parse(messageString.Substring(0, 2), System.Globalization.NumberStyles.HexNumber));
-            messageString.Substring(2, 2);
 
             telPrefix = String.Empty;
-            messageString.Substring(4, 12);
             int firstOctet = int.Parse(messageString.Substring(16, 2), System.Globalization.NumberStyles.HexNumber);
-            typeTel = messageString.Substring(18, 2);
-            length = typeTel;
+            length = messageString.Substring(18, 2);
             // The sender length counts digits, so an odd count is rounded up to the even number of
             // hex characters actually stored; the F filler is cut off further down.
             iLength = int.Parse(length, System.Globalization.NumberStyles.HexNumber);
@@ -572,7 +567,7 @@ namespace SmsP_Engine
                 chars[i] = chars[i + 1];
                 chars[i + 1] = ch;
             }
-            return new string(chars); ;
+            return new string(chars);
         }
 
         /// <summary>
@@ -628,8 +623,7 @@ namespace SmsP_Engine
         {
             data = StringTo7Bit(data);
 
-            int length = data.Length;
-            dataLength = length;
+            dataLength = data.Length;
 
             return SeptetsToOctetsInt(data);
         }
