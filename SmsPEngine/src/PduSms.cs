@@ -411,18 +411,18 @@ namespace SmsP_Engine
                 iLength++;
             }
 
-            var pr = messageString.Substring(20, 2);
+            var addressType = messageString.Substring(20, 2);
 
             // D0 is an alphanumeric sender; it is decoded as 7-bit text rather than as swapped
             // digits.
-            if (pr.ToUpper().Equals("D0"))
+            if (addressType.ToUpper().Equals("D0"))
             {
                 telNumber = messageString.Substring(22, iLength + 2);
                 telNumber = Decode7bit(telNumber, (iLength + 2) / 2);
             }
             else
             {
-                if (pr.Equals("91"))
+                if (addressType.Equals("91"))
                 {
                     telPrefix = "+";
                 }
@@ -443,7 +443,7 @@ namespace SmsP_Engine
             // The timestamp is stored nibble-swapped, so it is swapped back before parsing.
             DateTime ctime = ConvertStringToDateTime(SwapOctets(stime));
             string ulength = messageString.Substring(40 + iLength, 2);
-            int il = int.Parse(ulength, System.Globalization.NumberStyles.HexNumber);
+            int userDataLength = int.Parse(ulength, System.Globalization.NumberStyles.HexNumber);
             string outMessage = string.Empty;
 
             int SMSCount = 1;
@@ -452,7 +452,7 @@ namespace SmsP_Engine
             bool isAllPartFound = true;
             bool isCorrectString = false;
 
-            if (il > 0)
+            if (userDataLength > 0)
             {
                 string udh = messageString.Substring(42 + iLength, 2);
                 int UDHLength = 0;
@@ -477,7 +477,7 @@ namespace SmsP_Engine
                 switch (dcs)
                 {
                     case "0":
-                        outMessage = Decode7bit(inmessage, il);
+                        outMessage = Decode7bit(inmessage, userDataLength);
                         partSms.SmsEncoding = SMSEncoding.Encoding7Bit;
                         if (isCorrectString)
                         {
@@ -489,12 +489,12 @@ namespace SmsP_Engine
                         break;
 
                     case "4":
-                        outMessage = Decode8bit(inmessage, il);
+                        outMessage = Decode8bit(inmessage, userDataLength);
                         partSms.SmsEncoding = SMSEncoding.Encoding8Bit;
                         break;
 
                     case "8":
-                        outMessage = DecodeUCS2(inmessage, il);
+                        outMessage = DecodeUCS2(inmessage, userDataLength);
                         if (isCorrectString)
                         {
                             // In UCS2 the 6 header octets equal 3 decoded characters.
