@@ -249,17 +249,17 @@ namespace SmsP_Engine
 
 			// UCS2 maps to "cyrillic"; every other encoding, including any value added to
 			// SMSEncoding later, maps to "latin".
-			string validEncoding = "cyrillic";
+			string validEncoding = SmsPCoreConst.GateWayEncodingCyrillic;
 
 			// make valid xml request
 			switch (SmsEncoding)
 			{
 				case SMSEncoding.UCS2:
-					validEncoding = "cyrillic";
+					validEncoding = SmsPCoreConst.GateWayEncodingCyrillic;
 					break;
 
 				default:
-					validEncoding = "latin";
+					validEncoding = SmsPCoreConst.GateWayEncodingLatin;
 					break;
 			}
 
@@ -523,10 +523,10 @@ namespace SmsP_Engine
 			else
 			{
                 // Codes are compared in upper case; any other code leaves ProcessStatus unchanged.
-                if (smsStatusString.Equals("D")) ProcessStatus = SmsStatus.Delivered;
-                if (smsStatusString.Equals("P")) ProcessStatus = SmsStatus.Processed;
-                if (smsStatusString.Equals("S")) ProcessStatus = SmsStatus.Sent;
-                if (smsStatusString.Equals("F")) ProcessStatus = SmsStatus.DeliveryError;
+                if (smsStatusString.Equals(GetWaySmsStatus.Delivered)) ProcessStatus = SmsStatus.Delivered;
+                if (smsStatusString.Equals(GetWaySmsStatus.Processing)) ProcessStatus = SmsStatus.Processed;
+                if (smsStatusString.Equals(GetWaySmsStatus.Sent)) ProcessStatus = SmsStatus.Sent;
+                if (smsStatusString.Equals(GetWaySmsStatus.DeliveringFailed)) ProcessStatus = SmsStatus.DeliveryError;
 			}
 
 			// A non-empty error_mess takes priority and overrides any status code set above.
