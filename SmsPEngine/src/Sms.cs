@@ -551,8 +551,6 @@ namespace SmsP_Engine
 			// create proxy for web request
 			WebProxy proxy = null;
 
-			StatisticResponse statisticResponse = null;
-
 			// flag to audit if web proxy is set
 			bool isProxyEnabled = false;
 
@@ -627,9 +625,7 @@ namespace SmsP_Engine
 
 			// Throws InvalidOperationException if the response is not a valid <response> document;
 			// requestString and responseString are assigned before that point.
-			statisticResponse = StatisticResponse.LoadFromString(xmlResponse);
-
-			return statisticResponse;
+			return StatisticResponse.LoadFromString(xmlResponse);
 		}
 
         /// <summary>
