@@ -592,11 +592,11 @@ namespace SmsP_Engine
             {
                 try
                 {
-                    ExecCommand("ATI", AtCommandTimeOut, string.Format(ResGetString("NotSupportedCommand"), "ATI"));
-                    ExecCommand("ATI1", AtCommandTimeOut, string.Format(ResGetString("NotSupportedCommand"), "ATI1"));
-                    ExecCommand("ATI2", AtCommandTimeOut, string.Format(ResGetString("NotSupportedCommand"), "ATI2"));
-                    ExecCommand("ATI3", AtCommandTimeOut, string.Format(ResGetString("NotSupportedCommand"), "ATI3"));
-                    ExecCommand("ATI4", AtCommandTimeOut, string.Format(ResGetString("NotSupportedCommand"), "ATI4"));
+                    ExecCommand(ATCommands.ATI, AtCommandTimeOut, string.Format(ResGetString("NotSupportedCommand"), ATCommands.ATI));
+                    ExecCommand(ATCommands.ATI1, AtCommandTimeOut, string.Format(ResGetString("NotSupportedCommand"), ATCommands.ATI1));
+                    ExecCommand(ATCommands.ATI2, AtCommandTimeOut, string.Format(ResGetString("NotSupportedCommand"), ATCommands.ATI2));
+                    ExecCommand(ATCommands.ATI3, AtCommandTimeOut, string.Format(ResGetString("NotSupportedCommand"), ATCommands.ATI3));
+                    ExecCommand(ATCommands.ATI4, AtCommandTimeOut, string.Format(ResGetString("NotSupportedCommand"), ATCommands.ATI4));
                 }
                 catch (Exception exInfo)
                 {
@@ -609,7 +609,7 @@ namespace SmsP_Engine
                 // The echoed command, the final OK and the line breaks are stripped, so only the
                 // modem's value is left. Each query has its own try block, so one unsupported
                 // command does not stop the others.
-                _GSMInformation.Manufacturer = ExecCommand("AT+CGMI", AtCommandTimeOut, string.Format(ResGetString("NotSupportedCommand"), "AT+CGMI")).Replace("\r\nOK\r\n", string.Empty).Replace(Environment.NewLine, string.Empty).Replace("AT+CGMI", string.Empty).Replace(Part1NewLine, string.Empty);
+                _GSMInformation.Manufacturer = ExecCommand(ATCommands.Manufacturer, AtCommandTimeOut, string.Format(ResGetString("NotSupportedCommand"), ATCommands.Manufacturer)).Replace(SmsPCoreConst.AtResultOkEnds, string.Empty).Replace(Environment.NewLine, string.Empty).Replace(ATCommands.Manufacturer, string.Empty).Replace(Part1NewLine, string.Empty);
             }
             catch (Exception exManufacturer)
             {
@@ -618,7 +618,7 @@ namespace SmsP_Engine
 
             try
             {
-                _GSMInformation.Model = ExecCommand("AT+CGMM", AtCommandTimeOut, string.Format(ResGetString("NotSupportedCommand"), "AT+CGMM")).Replace("\r\nOK\r\n", string.Empty).Replace(Environment.NewLine, string.Empty).Replace("AT+CGMM", string.Empty).Replace(Part1NewLine, string.Empty);
+                _GSMInformation.Model = ExecCommand(ATCommands.Model, AtCommandTimeOut, string.Format(ResGetString("NotSupportedCommand"), ATCommands.Model)).Replace(SmsPCoreConst.AtResultOkEnds, string.Empty).Replace(Environment.NewLine, string.Empty).Replace(ATCommands.Model, string.Empty).Replace(Part1NewLine, string.Empty);
             }
             catch (Exception exModel)
             {
@@ -627,7 +627,7 @@ namespace SmsP_Engine
 
             try
             {
-                _GSMInformation.IMEI = ExecCommand("AT+CGSN", AtCommandTimeOut, string.Format(ResGetString("NotSupportedCommand"), "AT+CGSN")).Replace("\r\nOK\r\n", string.Empty).Replace(Environment.NewLine, string.Empty).Replace("AT+CGSN", string.Empty).Replace(Part1NewLine, string.Empty);
+                _GSMInformation.IMEI = ExecCommand(ATCommands.IMEI, AtCommandTimeOut, string.Format(ResGetString("NotSupportedCommand"), ATCommands.IMEI)).Replace(SmsPCoreConst.AtResultOkEnds, string.Empty).Replace(Environment.NewLine, string.Empty).Replace(ATCommands.IMEI, string.Empty).Replace(Part1NewLine, string.Empty);
             }
             catch (Exception exImei)
             {
@@ -636,7 +636,7 @@ namespace SmsP_Engine
 
             try
             {
-                _GSMInformation.IMSI = ExecCommand("AT+CIMI", AtCommandTimeOut, string.Format(ResGetString("NotSupportedCommand"), "AT+CIMI")).Replace("\r\nOK\r\n", string.Empty).Replace(Environment.NewLine, string.Empty).Replace("AT+CIMI", string.Empty).Replace(Part1NewLine, string.Empty);
+                _GSMInformation.IMSI = ExecCommand(ATCommands.IMSI, AtCommandTimeOut, string.Format(ResGetString("NotSupportedCommand"), ATCommands.IMSI)).Replace(SmsPCoreConst.AtResultOkEnds, string.Empty).Replace(Environment.NewLine, string.Empty).Replace(ATCommands.IMSI, string.Empty).Replace(Part1NewLine, string.Empty);
             }
             catch (Exception exImsi)
             {
@@ -647,7 +647,7 @@ namespace SmsP_Engine
             {
                 // The AT+CNUM reply keeps its "+CNUM:" prefix and quoted fields. Only the line
                 // breaks, the OK and the echo are removed.
-                _GSMInformation.PhoneNumber = ExecCommand("AT+CNUM", AtCommandTimeOut, string.Format(ResGetString("NotSupportedCommand"), "AT+CNUM")).Replace("\r\nOK\r\n", string.Empty).Replace(Part2NewLine, string.Empty).Replace(Part1NewLine, string.Empty).Replace("AT+CNUM", string.Empty).Replace(Part1NewLine, string.Empty);
+                _GSMInformation.PhoneNumber = ExecCommand(ATCommands.PhoneNumber, AtCommandTimeOut, string.Format(ResGetString("NotSupportedCommand"), ATCommands.PhoneNumber)).Replace(SmsPCoreConst.AtResultOkEnds, string.Empty).Replace(Part2NewLine, string.Empty).Replace(Part1NewLine, string.Empty).Replace(ATCommands.PhoneNumber, string.Empty).Replace(Part1NewLine, string.Empty);
             }
             catch (Exception exNumber)
             {
@@ -696,7 +696,7 @@ namespace SmsP_Engine
                     throw new ApplicationException(ResGetString("ErrorNoDataReceivedFromPhone"));
                 }
             }
-            while (!buffer.EndsWith("\r\nOK\r\n") && !buffer.EndsWith("\r\nERROR\r\n") && !buffer.Contains("ERROR"));
+            while (!buffer.EndsWith(SmsPCoreConst.AtResultOkEnds) && !buffer.EndsWith(SmsPCoreConst.AtResultErrorEnds) && !buffer.Contains(SmsPCoreConst.AtResultError));
 
             if (DebugPrivate)
             {
@@ -727,7 +727,7 @@ namespace SmsP_Engine
                     throw new ApplicationException(ResGetString(buffer.Length > 0 ? "ErrorResponseReceivedIsIncomplete" : "ErrorNoDataReceivedFromPhone"));
                 }
             }
-            while (!buffer.Contains("OK") && !buffer.Contains("+CMGS:") && !buffer.Contains("ERROR") && !buffer.Contains(AtStartSendPdu));
+            while (!buffer.Contains(SmsPCoreConst.AtResultOk) && !buffer.Contains(SmsPCoreConst.AtCommandSentPduMessage) && !buffer.Contains(SmsPCoreConst.AtResultError) && !buffer.Contains(AtStartSendPdu));
 
             if (DebugPrivate)
             {
@@ -757,7 +757,7 @@ namespace SmsP_Engine
                 // ReadResponse also returns on an ERROR reply, so this check is what turns a modem
                 // ERROR into an exception. The caller's errorMessage is then wrapped around the
                 // inner message.
-                if (result.Length == 0 || !result.EndsWith("\r\nOK\r\n"))
+                if (result.Length == 0 || !result.EndsWith(SmsPCoreConst.AtResultOkEnds))
                 {
                     throw new ApplicationException(ResGetString("ErrorNoMessageWasReceived"));
                 }
@@ -785,7 +785,7 @@ namespace SmsP_Engine
                 }
 
                 string result = ReadResponse(responseTimeout);
-                if (result.Length == 0 || !result.EndsWith("\r\nOK\r\n"))
+                if (result.Length == 0 || !result.EndsWith(SmsPCoreConst.AtResultOkEnds))
                 {
                     throw new ApplicationException(ResGetString("ErrorNoMessageWasReceived"));
                 }
@@ -987,13 +987,13 @@ namespace SmsP_Engine
                 TryConnectToModem();
                 // PDU format must be selected before listing, because ParsePduMessages expects a
                 // header line followed by a hex PDU line.
-                ExecCommand("AT+CMGF=0", AtCommandTimeOut, ResGetString("ErrorFailedSetMessageFormat"));
-                string selectExp = string.Format("AT+CPMS=\"{0}\"", smsStorage);
+                ExecCommand(SmsPCoreConst.AtCommandSetPduMode, AtCommandTimeOut, ResGetString("ErrorFailedSetMessageFormat"));
+                string selectExp = string.Format(SmsPCoreConst.AtCommandSetMemoryStorage, smsStorage);
                 ExecCommand(selectExp, AtCommandTimeOut, string.Format(ResGetString("ErrorFailedSelectMessageStorage"), smsStorage));
                 // Status 0 lists the unread messages, which the modem then marks read. Status 1
                 // lists every read message, so parts received by an earlier poll can be joined.
-                string newSmses = ExecCommand("AT+CMGL=0", AtReadSmsTimeOut, ResGetString("ErrorFailedReadMessages"));
-                string unreadSmses = ExecCommand("AT+CMGL=1", AtReadSmsTimeOut, ResGetString("ErrorFailedReadMessages"));
+                string newSmses = ExecCommand(SmsPCoreConst.AtCommandGetUnReadSms, AtReadSmsTimeOut, ResGetString("ErrorFailedReadMessages"));
+                string unreadSmses = ExecCommand(SmsPCoreConst.AtCommandGetReadSms, AtReadSmsTimeOut, ResGetString("ErrorFailedReadMessages"));
 
                 smsCollection = ParsePduMessages(unreadSmses);
 
@@ -1282,7 +1282,7 @@ namespace SmsP_Engine
                     // Each "+CMGL:" header starts a new message. The next long line is treated as
                     // its PDU, and only then is the message added. A header with no PDU line after
                     // it is dropped.
-                    if (line.Contains("+CMGL:"))
+                    if (line.Contains(SmsPCoreConst.AtBeginSms))
                     {
                         lastSms = new Sms();
                         PduSms.ParseFirstPart(line, lastSms);
@@ -1301,7 +1301,7 @@ namespace SmsP_Engine
 
         private void DeleteSmsFromModem(int index)
         {
-            ExecCommand("AT+CMGD=" + index.ToString(), AtCommandTimeOut, ResGetString("ErrorFailedToDeleteMessage"));
+            ExecCommand(SmsPCoreConst.AtCommandDeleteSms + index.ToString(), AtCommandTimeOut, ResGetString("ErrorFailedToDeleteMessage"));
         }
 
         public void DeleteSmsByIndex(int index)
@@ -1330,8 +1330,8 @@ namespace SmsP_Engine
                     // In AT+CUSD=1,"...",15, the 1 turns on result codes and 15 is the data coding
                     // scheme. The reply text is read without any OK check, because SendAtCommand
                     // returns raw output.
-                    string result = SendAtCommand(string.Format("AT+CUSD=1,\"{0}\",15", USSDRequest), AtReadUssdRequestTimeOut, ResGetString("ErrorUSSDRequest"));
-                    if (result.Contains("OK"))
+                    string result = SendAtCommand(string.Format(SmsPCoreConst.AtCommandSendUssdRequest, USSDRequest), AtReadUssdRequestTimeOut, ResGetString("ErrorUSSDRequest"));
+                    if (result.Contains(SmsPCoreConst.AtResultOk))
                     {
                         int startPos = result.IndexOf(':');
                         if (startPos != -1)
@@ -1677,10 +1677,10 @@ namespace SmsP_Engine
 
                 // Text mode is never used: format 0 (PDU) is set before every part, because the
                 // modem keeps the last AT+CMGF value set by any caller.
-                ExecCommand("AT+CMGF=0", AtCommandTimeOut, ResGetString("ErrorFailedSetPduMode"));
+                ExecCommand(SmsPCoreConst.AtCommandSetPduMode, AtCommandTimeOut, ResGetString("ErrorFailedSetPduMode"));
                 // In PDU mode, AT+CMGS takes the value from pduMessage.Length, not the character
                 // count of EncodedMessage.
-                string response = SendAtCommand("AT+CMGS=" + pduMessage.Length.ToString(), AtCommandTimeOut, ResGetString("ErrorStartWriteSmsError"));
+                string response = SendAtCommand(SmsPCoreConst.AtCommandSendPduMessage + pduMessage.Length.ToString(), AtCommandTimeOut, ResGetString("ErrorStartWriteSmsError"));
                 if (IsDebugMode)
                 {
                     WriteToCurrentLog(response);
@@ -1696,7 +1696,7 @@ namespace SmsP_Engine
 
                 // A part counts as sent only when the modem reports a "+CMGS:" message reference.
                 // Any exception is logged and counts as failure, so the caller may retry.
-                bool res = response.Contains("+CMGS:");
+                bool res = response.Contains(SmsPCoreConst.AtCommandSentPduMessage);
                 return res;
             }
             catch (Exception exx)
@@ -1749,7 +1749,7 @@ namespace SmsP_Engine
         /// </summary>
         public void TryConnectToModem()
         {
-            ExecCommand("AT", AtCommandTimeOut, string.Format(ResGetString("NoPhoneConnected"),PortName));
+            ExecCommand(SmsPCoreConst.AtCommandCheckModem, AtCommandTimeOut, string.Format(ResGetString("NoPhoneConnected"),PortName));
             // Every modem check also reads the IMEI. When the port is already open, GetIMEI sends
             // AT+CGSN on the same connection.
             Verify.DevIMEI = GetIMEI();
