@@ -264,7 +264,7 @@ namespace SmsP_Engine
             PortName = DefComPortName;
             PortSpeed = DefBaudRate;
 
-            SendSmsByPrivate = "MODEM";
+            SendSmsByPrivate = SmsPCoreConst.Modem;
             SmsStoragePrivate = "ME";
             SmsId = 0;
             MaxTryToSendSms = DefMaxTryToSendSms;
@@ -838,15 +838,15 @@ namespace SmsP_Engine
                 // BOTH reads one storage per call, alternating SIM ("SM") and modem ("ME") on each
                 // call. The toggle is shared with GetAllSms(bool), so calls to both methods
                 // interleave on one cycle.
-                if (SmsStorage.ToUpper() == "BOTH".ToUpper())
+                if (SmsStorage.ToUpper() == SmsPCoreConst.Both.ToUpper())
                 {
                     if (IsSimMemory)
                     {
-                        smsCollection = GetAndProccessAllSms("SM");
+                        smsCollection = GetAndProccessAllSms(SmsPCoreConst.AtSimMemory);
                     }
                     else
                     {
-                        smsCollection = GetAndProccessAllSms("ME");
+                        smsCollection = GetAndProccessAllSms(SmsPCoreConst.AtPhoneMemory);
                     }
 
                     IsSimMemory = !IsSimMemory;
@@ -854,14 +854,14 @@ namespace SmsP_Engine
 
                 // These checks are not else-ifs. Only one can match a given value, and any value
                 // other than BOTH, SIM or MODEM returns an empty collection.
-                if (SmsStorage.ToUpper() == "SIM".ToUpper())
+                if (SmsStorage.ToUpper() == SmsPCoreConst.Sim.ToUpper())
                 {
-                    smsCollection = GetAndProccessAllSms("SM");
+                    smsCollection = GetAndProccessAllSms(SmsPCoreConst.AtSimMemory);
                 }
 
-                if (SmsStorage.ToUpper() == "MODEM".ToUpper())
+                if (SmsStorage.ToUpper() == SmsPCoreConst.Modem.ToUpper())
                 {
-                    smsCollection = GetAndProccessAllSms("ME");
+                    smsCollection = GetAndProccessAllSms(SmsPCoreConst.AtPhoneMemory);
                 }
             }
 
@@ -935,28 +935,28 @@ namespace SmsP_Engine
 
             if (_enableReceivingSmsFromMemory)
             {
-                if (SmsStorage.ToUpper() == "BOTH".ToUpper())
+                if (SmsStorage.ToUpper() == SmsPCoreConst.Both.ToUpper())
                 {
                     if (IsSimMemory)
                     {
-                        smsCollection = GetAllSms("SM", concatMessages);
+                        smsCollection = GetAllSms(SmsPCoreConst.AtSimMemory, concatMessages);
                     }
                     else
                     {
-                        smsCollection = GetAllSms("ME", concatMessages);
+                        smsCollection = GetAllSms(SmsPCoreConst.AtPhoneMemory, concatMessages);
                     }
 
                     IsSimMemory = !IsSimMemory;
                 }
 
-                if (SmsStorage.ToUpper() == "SIM".ToUpper())
+                if (SmsStorage.ToUpper() == SmsPCoreConst.Sim.ToUpper())
                 {
-                    smsCollection = GetAllSms("SM", concatMessages);
+                    smsCollection = GetAllSms(SmsPCoreConst.AtSimMemory, concatMessages);
                 }
 
-                if (SmsStorage.ToUpper() == "MODEM".ToUpper())
+                if (SmsStorage.ToUpper() == SmsPCoreConst.Modem.ToUpper())
                 {
-                    smsCollection = GetAllSms("ME", concatMessages);
+                    smsCollection = GetAllSms(SmsPCoreConst.AtPhoneMemory, concatMessages);
                 }
             }
 
@@ -1389,7 +1389,7 @@ namespace SmsP_Engine
             {
                 // Only modem sending takes the busy flag and opens the port. Gateway sending runs
                 // without either.
-                if (SendSmsByPrivate.ToUpper() == "MODEM".ToUpper())
+                if (SendSmsByPrivate.ToUpper() == SmsPCoreConst.Modem.ToUpper())
                 {
                     lock (LockerBusy)
                     {
@@ -1416,7 +1416,7 @@ namespace SmsP_Engine
             }
             finally
             {
-                if (SendSmsByPrivate.ToUpper() == "MODEM".ToUpper())
+                if (SendSmsByPrivate.ToUpper() == SmsPCoreConst.Modem.ToUpper())
                 {
                     if (isConnectedByMyself)
                     {
@@ -1521,7 +1521,7 @@ namespace SmsP_Engine
 
             try
             {
-                if (sendBy.ToUpper() == "MODEM".ToUpper())
+                if (sendBy.ToUpper() == SmsPCoreConst.Modem.ToUpper())
                 {
                     if (!IsConnected)
                     {
@@ -1534,7 +1534,7 @@ namespace SmsP_Engine
 
                 WriteToCurrentLog(string.Format(ResGetString("SendingMessageStart"), msgAnsw.SmsId.ToString(), msgAnsw.SmsPhoneNumber));
 
-                if (sendBy.ToUpper() == "MODEM".ToUpper())
+                if (sendBy.ToUpper() == SmsPCoreConst.Modem.ToUpper())
                 {
                     resSend = SendSmsByModem(msgAnsw);
                     msgAnsw.SelectedSendMode = SendMode.GSM;
@@ -1656,7 +1656,7 @@ namespace SmsP_Engine
             }
             finally
             {
-                if (sendBy.ToUpper() == "MODEM".ToUpper())
+                if (sendBy.ToUpper() == SmsPCoreConst.Modem.ToUpper())
                 {
                     if (isConnectedByMyself)
                     {
@@ -1723,7 +1723,7 @@ namespace SmsP_Engine
                     // Alerts always go by modem, so a gateway outage can still be reported. A
                     // failed alert does not trigger another alert, because SendSms with "MODEM"
                     // never reaches the gateway notification path.
-                    if (SendSms(sms, "MODEM"))
+                    if (SendSms(sms, SmsPCoreConst.Modem))
                     {
                         sms.SelectedSendMode = SendMode.GSM;
                         sms.SmsCountOfParts = EncodingChecks.GetCountParts(sms.OutMessage, sms.SelectedSendMode, sms.SmsEncoding);
