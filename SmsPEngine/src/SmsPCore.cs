@@ -1907,32 +1907,32 @@ namespace SmsP_Engine
             // least three digits.
             string result = string.Empty;
 
-            string t =smsinfo.SmsStatusType == SmsType.Sent?"snt":"rcv";
+            string statusType =smsinfo.SmsStatusType == SmsType.Sent?StatisticElements.Sent:StatisticElements.Receive;
 
-            result = string.Format("#{0};{1};{2};{3};{4}",
+            result = string.Format(SmsPCoreConst.ReceiveStringFormat,
                 smsinfo.SmsId.ToString().PadLeft(3, '0'),
-                smsinfo.CreateDate.ToString("dd.MM.yyyy HH:mm:ss"),
-                t,
+                smsinfo.CreateDate.ToString(SmsPCoreConst.StrDateTimeFormat),
+                statusType,
                 smsinfo.SmsPhoneNumber,
                 smsinfo.SmsCountOfParts);
 
             if (smsinfo.SmsStatusType == SmsType.Sent)
             { 
-                string createdBy = smsinfo.CreatedBy == CreationType.Auto ? "auto" : "user";
-                string gatewayed = smsinfo.SelectedSendMode == SendMode.GSM ? "GSM" : "GTW";
-                result += string.Format(";{0};{1}",
+                string createdBy = smsinfo.CreatedBy == CreationType.Auto ? StatisticElements.Auto : StatisticElements.User;
+                string gatewayed = smsinfo.SelectedSendMode == SendMode.GSM ? StatisticElements.GSM : StatisticElements.GateWay;
+                result += string.Format(SmsPCoreConst.SentFormatAdd,
                     createdBy,
                     gatewayed);
                 if (smsinfo.CreatedBy == CreationType.Auto)
                 {
-                    result += ";" + string.Format("{0} [{1}]", 
+                    result += SmsPCoreConst.PointComma + string.Format(SmsPCoreConst.PluginNameAndCommandFormat, 
                         smsinfo.PluginName,
                         smsinfo.InMessageCommand);
                 }
 
                 if (smsinfo.SelectedSendMode == SendMode.GateWay)
                 {
-                    result += ";" + smsinfo.MID;
+                    result += SmsPCoreConst.PointComma + smsinfo.MID;
                 }
             }
 
