@@ -1163,7 +1163,7 @@ namespace SmsP_Engine
                 // Unless short numbers are allowed, only senders with 12 to 15 characters are
                 // processed. For example, "+380501234567" (13 characters) passes and "12345" is
                 // ignored.
-                if (IsProcessedShortNumbers || (smsItem.SmsPhoneNumber.Length >= 12 && smsItem.SmsPhoneNumber.Length <= 15))
+                if (IsProcessedShortNumbers || (smsItem.SmsPhoneNumber.Length >= SmsPCoreConst.MinNumberLength && smsItem.SmsPhoneNumber.Length <= SmsPCoreConst.MaxNumberLength))
                 {
                     // Numbers containing Latin letters, which are usually alphanumeric sender
                     // names, are skipped and counted as blacklisted in the statistics.
@@ -1578,15 +1578,15 @@ namespace SmsP_Engine
                             string msgerror = msgAnsw.ErrorMessage;
                             // The gateway's English error strings are mapped to localized resource
                             // text by case-insensitive equality.
-                            if (msgerror.ToUpper().Equals("Wrong Sender Name".ToUpper()))
+                            if (msgerror.ToUpper().Equals(GateWayErrors.WrongSenderName.ToUpper()))
                             {
                                 msgerror = ResGetString("WrongSenderName");
                             }
-                            if (msgerror.ToUpper().Equals("Wrong Login Or Password".ToUpper()))
+                            if (msgerror.ToUpper().Equals(GateWayErrors.WrongLoginOrPassword.ToUpper()))
                             {
                                 msgerror = ResGetString("WrongLoginOrPassword");
                             }
-                            if (msgerror.ToUpper().Equals("StackTrace Exeption".ToUpper()))
+                            if (msgerror.ToUpper().Equals(GateWayErrors.StackTraceExeption.ToUpper()))
                             {
                                 msgerror = ResGetString("StackTraceExeption");
                             }
