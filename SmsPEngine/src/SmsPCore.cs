@@ -1225,7 +1225,7 @@ namespace SmsP_Engine
 
                                 if (smsItem.ProcessStatus == SmsP_Processor.SmsStatus.DeliveryError)
                                 {
-                                    WriteToCurrentLog(string.Format("  " + ResGetString("AnyError"), smsItem.ErrorMessage));
+                                    WriteToCurrentLog(string.Format(SmsPCoreConst.LeftParag + ResGetString("AnyError"), smsItem.ErrorMessage));
                                 }
 
                                 WriteToCurrentLog(string.Format(ResGetString("EndProcessSms"), currentSmsId.ToString()));
@@ -1557,15 +1557,15 @@ namespace SmsP_Engine
                     {
                         if (DebugPrivate) 
                         { 
-                            WriteToCurrentLog("  " + string.Format(ResGetString("DebugWord"), e.Message)); 
+                            WriteToCurrentLog(SmsPCoreConst.LeftParag + string.Format(ResGetString("DebugWord"), e.Message)); 
                         }
                     }
                     finally
                     {
                         if (DebugPrivate)
                         {
-                            WriteToCurrentLog("  " + string.Format(ResGetString("SendingATCommand"), msgAnsw.RequestString));
-                            WriteToCurrentLog("  " + string.Format(ResGetString("ReceivingATAnswer"), msgAnsw.ResponseString));
+                            WriteToCurrentLog(SmsPCoreConst.LeftParag + string.Format(ResGetString("SendingATCommand"), msgAnsw.RequestString));
+                            WriteToCurrentLog(SmsPCoreConst.LeftParag + string.Format(ResGetString("ReceivingATAnswer"), msgAnsw.ResponseString));
                         }
                     }
 
@@ -1591,9 +1591,9 @@ namespace SmsP_Engine
                                 msgerror = ResGetString("StackTraceExeption");
                             }
 
-                            WriteToCurrentLog("  " + string.Format(ResGetString("AnyError"), msgerror));
+                            WriteToCurrentLog(SmsPCoreConst.LeftParag + string.Format(ResGetString("AnyError"), msgerror));
                         }
-                        this.WriteToCurrentLog("  " + string.Format(ResGetString("AnyError"), ResGetString("ErrorSendByGateWay")));
+                        this.WriteToCurrentLog(SmsPCoreConst.LeftParag + string.Format(ResGetString("AnyError"), ResGetString("ErrorSendByGateWay")));
 
                         if (this._allowNotifySMS && this._notifications != null)
                         {
@@ -1630,7 +1630,7 @@ namespace SmsP_Engine
                     string mess;
                     if (msgAnsw.SelectedSendMode == SendMode.GateWay)
                     {
-                        mess = string.Format(", #{0}", msgAnsw.MID);
+                        mess = string.Format(SmsPCoreConst.MidNumberAdd, msgAnsw.MID);
                     }
                     else
                     {
@@ -1736,7 +1736,7 @@ namespace SmsP_Engine
             {
                 if (this.DebugPrivate) 
                 { 
-                    this.WriteToCurrentLog("  " + string.Format(ResGetString("DebugWord"), e.Message)); 
+                    this.WriteToCurrentLog(SmsPCoreConst.LeftParag + string.Format(ResGetString("DebugWord"), e.Message)); 
                 }
             }
         }
@@ -1845,7 +1845,7 @@ namespace SmsP_Engine
                         string mess = string.Empty;
                         if (smsToLog.SelectedSendMode == SendMode.GateWay)
                         {
-                            mess = string.Format(", #{0}", smsToLog.MID);
+                            mess = string.Format(SmsPCoreConst.MidNumberAdd, smsToLog.MID);
                         }
                         else
                         {
@@ -1866,7 +1866,7 @@ namespace SmsP_Engine
                 // Bare "\n" in message text is turned into "\r\n" so each line shows up in the
                 // text log. Text that already has "\r\n" ends up with an extra "\r" before the
                 // line break.
-                MessagesLog.LogWriteNoTime(line2.Replace("\n",NewLine));
+                MessagesLog.LogWriteNoTime(line2.Replace(Part2NewLine,NewLine));
             }
         }
 
