@@ -683,8 +683,7 @@ namespace SmsP_Engine
             {
                 if (ReceiveNow.WaitOne(timeout, false))
                 {
-                    string t = Port.ReadExisting();
-                    buffer += t;
+                    buffer += Port.ReadExisting();
                 }
                 else
                 {
@@ -719,8 +718,7 @@ namespace SmsP_Engine
             {
                 if (ReceiveNow.WaitOne(timeout, false))
                 {
-                    string t = Port.ReadExisting();
-                    buffer += t;
+                    buffer += Port.ReadExisting();
                 }
                 else
                 {
@@ -815,9 +813,7 @@ namespace SmsP_Engine
                 Port.DiscardInBuffer();
                 ReceiveNow.Reset();
                 Port.Write(command + "\r");
-                string result = ReadResponseNew(responseTimeout);
-
-                return result;
+                return ReadResponseNew(responseTimeout);
             }
             catch (Exception ex)
             {
@@ -870,7 +866,6 @@ namespace SmsP_Engine
 
         public SmsCollection GetAndProccessAllSms(string smsStorage)
         {
-            SmsCollection smsCollection = new SmsCollection();
             bool isConnectedByMyself = false;
             SmsCollection smsWithoutConcat = new SmsCollection();
             try
@@ -988,8 +983,7 @@ namespace SmsP_Engine
                 // PDU format must be selected before listing, because ParsePduMessages expects a
                 // header line followed by a hex PDU line.
                 ExecCommand(SmsPCoreConst.AtCommandSetPduMode, AtCommandTimeOut, ResGetString("ErrorFailedSetMessageFormat"));
-                string selectExp = string.Format(SmsPCoreConst.AtCommandSetMemoryStorage, smsStorage);
-                ExecCommand(selectExp, AtCommandTimeOut, string.Format(ResGetString("ErrorFailedSelectMessageStorage"), smsStorage));
+                ExecCommand(string.Format(SmsPCoreConst.AtCommandSetMemoryStorage, smsStorage), AtCommandTimeOut, string.Format(ResGetString("ErrorFailedSelectMessageStorage"), smsStorage));
                 // Status 0 lists the unread messages, which the modem then marks read. Status 1
                 // lists every read message, so parts received by an earlier poll can be joined.
                 string newSmses = ExecCommand(SmsPCoreConst.AtCommandGetUnReadSms, AtReadSmsTimeOut, ResGetString("ErrorFailedReadMessages"));
@@ -1051,9 +1045,8 @@ namespace SmsP_Engine
             var processedIndex = new List<int>();
             for (int i = 0; i < smsCollection.Count; i++)
             {
-                int cindex1 = processedIndex.IndexOf(i);
                 // Parts 2..N are left for their part 1 to take.
-                if (cindex1.Equals(-1) && (smsCollection[i].SmsCountOfParts <= 1 || smsCollection[i].SmsNumberOfPart == 1))
+                if (processedIndex.IndexOf(i).Equals(-1) && (smsCollection[i].SmsCountOfParts <= 1 || smsCollection[i].SmsNumberOfPart == 1))
                 {
                     processedIndex.Add(i);
                     Sms smsAndOwnPart1 = smsCollection[i];
@@ -1079,12 +1072,10 @@ namespace SmsP_Engine
                             // and is dropped.
                             for (int i1 = 0; i1 < smsCollection.Count; i1++)
                             {
-                                int cindex2 = processedIndex.IndexOf(i1);
-                                if (cindex2.Equals(-1))
+                                if (processedIndex.IndexOf(i1).Equals(-1))
                                 { 
                                     Sms smsAndOwnPart2 = smsCollection[i1];
-                                    int SmsNumberOfPart2 = smsAndOwnPart2.SmsNumberOfPart;
-                                    if (SmsNumberOfPart2.Equals(j))
+                                    if (smsAndOwnPart2.SmsNumberOfPart.Equals(j))
                                     {
                                         if(smsAndOwnPart1.RefererNumber.Equals(smsAndOwnPart2.RefererNumber))
                                         {
@@ -1696,8 +1687,7 @@ namespace SmsP_Engine
 
                 // A part counts as sent only when the modem reports a "+CMGS:" message reference.
                 // Any exception is logged and counts as failure, so the caller may retry.
-                bool res = response.Contains(SmsPCoreConst.AtCommandSentPduMessage);
-                return res;
+                return response.Contains(SmsPCoreConst.AtCommandSentPduMessage);
             }
             catch (Exception exx)
             {
