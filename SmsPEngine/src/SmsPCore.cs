@@ -1091,7 +1091,6 @@ namespace SmsP_Engine
                                 smsPart1.InMessage += smsCollection[cindex].InMessage;
                                 processedIndex.Add(cindex);
                                 smsPart1.IndexList.Add(smsCollection[cindex].Index);
-                                stateFoundAllParts = stateFoundAllParts;
                             }
                             else
                             {
@@ -1397,7 +1396,7 @@ namespace SmsP_Engine
 
                 while (ListSmsToSend.Count > 0)
                 {
-                    Sms sms = (Sms)ListSmsToSend[0];
+                    Sms sms = ListSmsToSend[0];
                     if (SendSms(sms)) { res++; }
                     // The message leaves the queue whether or not it was sent, so failed messages
                     // are not retried later. The queue is not locked here, even though
