@@ -987,9 +987,9 @@ namespace SmsP_Engine
                 // Status 0 lists the unread messages, which the modem then marks read. Status 1
                 // lists every read message, so parts received by an earlier poll can be joined.
                 string newSmses = ExecCommand(SmsPCoreConst.AtCommandGetUnReadSms, AtReadSmsTimeOut, ResGetString("ErrorFailedReadMessages"));
-                string unreadSmses = ExecCommand(SmsPCoreConst.AtCommandGetReadSms, AtReadSmsTimeOut, ResGetString("ErrorFailedReadMessages"));
+                string readSmses = ExecCommand(SmsPCoreConst.AtCommandGetReadSms, AtReadSmsTimeOut, ResGetString("ErrorFailedReadMessages"));
 
-                smsCollection = ParsePduMessages(unreadSmses);
+                smsCollection = ParsePduMessages(readSmses);
 
                 if (concatMessages)
                 {
