@@ -58,8 +58,8 @@ namespace SmsP_Engine
             int multi = SmsSize.Multi7Bit;
             if (encoding == SMSEncoding.UCS2)
             {
-                single = SmsSize.SingleUtf8;
-                multi = SmsSize.MultiUtf8;
+                single = SmsSize.SingleUcs2;
+                multi = SmsSize.MultiUcs2;
             }
             else if (encoding == SMSEncoding.Encoding8Bit && mode != SendMode.GateWay)
             {

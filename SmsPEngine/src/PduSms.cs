@@ -113,7 +113,7 @@ namespace SmsP_Engine
                         // Koef is bytes per character: UCS2 uses 2, so 70 characters fill 140
                         // octets.
                         Koef = 2;
-                        MaxLength = SmsSize.SingleUtf8;
+                        MaxLength = SmsSize.SingleUcs2;
                         AdditionHeaderCount = 6;
                         break;
                     case SMSEncoding.Encoding8Bit:

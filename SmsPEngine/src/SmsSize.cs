@@ -9,13 +9,13 @@ namespace SmsP_Engine
         {
         public const Int32 Single7Bit = 160;
         public const Int32 Single8Bit = 140;
-        public const Int32 SingleUtf8 = 70;
+        public const Int32 SingleUcs2 = 70;
 
         /// <summary>
         /// Each part of a multi-part message gets a smaller limit.
         /// </summary>
         public const Int32 Multi7Bit = 150;
         public const Int32 Multi8Bit = 130;
-        public const Int32 MultiUtf8 = 65;
+        public const Int32 MultiUcs2 = 65;
         }
     }
